@@ -147,6 +147,20 @@ namespace DranoNia.TableViews {
 				} finally {
 				}
 			}
+			[Register ("setColumnCount", "(I)V", "GetSetColumnCount_IHandler")]
+			set {
+				if (id_setColumnCount_I == IntPtr.Zero)
+					id_setColumnCount_I = JNIEnv.GetMethodID (class_ref, "setColumnCount", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setColumnCount_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColumnCount", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getColumnModel;
@@ -201,6 +215,20 @@ namespace DranoNia.TableViews {
 						return global::Java.Lang.Object.GetObject<global::DranoNia.TableViews.TableColumnModel> (JNIEnv.CallObjectMethod (Handle, id_getColumnModel), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::DranoNia.TableViews.TableColumnModel> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getColumnModel", "()Lde/dranonia/tableview/TableColumnModel;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setColumnModel", "(Lde/dranonia/tableview/TableColumnModel;)V", "GetSetColumnModel_Lde_dranonia_tableview_TableColumnModel_Handler")]
+			set {
+				if (id_setColumnModel_Lde_dranonia_tableview_TableColumnModel_ == IntPtr.Zero)
+					id_setColumnModel_Lde_dranonia_tableview_TableColumnModel_ = JNIEnv.GetMethodID (class_ref, "setColumnModel", "(Lde/dranonia/tableview/TableColumnModel;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setColumnModel_Lde_dranonia_tableview_TableColumnModel_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColumnModel", "(Lde/dranonia/tableview/TableColumnModel;)V"), __args);
 				} finally {
 				}
 			}
@@ -357,6 +385,22 @@ namespace DranoNia.TableViews {
 			return __this.GetColumnWeight (columnIndex);
 		}
 
+		[Register ("getColumnWeight", "(I)I", "GetGetColumnWeight_IHandler")]
+		protected virtual unsafe int GetColumnWeight (int columnIndex)
+		{
+			if (id_getColumnWeight_I == IntPtr.Zero)
+				id_getColumnWeight_I = JNIEnv.GetMethodID (class_ref, "getColumnWeight", "(I)I");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (columnIndex);
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod (Handle, id_getColumnWeight_I, __args);
+				else
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getColumnWeight", "(I)I"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_getHeaderView_ILandroid_view_ViewGroup_;
 #pragma warning disable 0169
 		static Delegate GetGetHeaderView_ILandroid_view_ViewGroup_Handler ()
@@ -398,6 +442,23 @@ namespace DranoNia.TableViews {
 			__this.SetColumnWeight (columnIndex, columnWeight);
 		}
 
+		[Register ("setColumnWeight", "(II)V", "GetSetColumnWeight_IIHandler")]
+		protected virtual unsafe void SetColumnWeight (int columnIndex, int columnWeight)
+		{
+			if (id_setColumnWeight_II == IntPtr.Zero)
+				id_setColumnWeight_II = JNIEnv.GetMethodID (class_ref, "setColumnWeight", "(II)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (columnIndex);
+				__args [1] = new JValue (columnWeight);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setColumnWeight_II, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColumnWeight", "(II)V"), __args);
+			} finally {
+			}
+		}
+
 	}
 
 	[global::Android.Runtime.Register ("de/dranonia/tableview/TableHeaderAdapter", DoNotGenerateAcw=true)]
@@ -418,6 +479,17 @@ namespace DranoNia.TableViews {
 		/// </summary>
 		protected override global::System.Type ThresholdType {
 			get { return typeof (TableHeaderAdapterInvoker); }
+		}
+
+		[Register ("getHeaderView", "(ILandroid/view/ViewGroup;)Landroid/view/View;", "GetGetHeaderView_ILandroid_view_ViewGroup_Handler")]
+		public override unsafe global::Android.Views.View GetHeaderView (int columnIndex, global::Android.Views.ViewGroup parentView)
+		{
+			if (id_getHeaderView_ILandroid_view_ViewGroup_ == IntPtr.Zero)
+				id_getHeaderView_ILandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "getHeaderView", "(ILandroid/view/ViewGroup;)Landroid/view/View;");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (columnIndex);
+			__args [1] = new JValue (parentView);
+			return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod (Handle, id_getHeaderView_ILandroid_view_ViewGroup_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 	}
 

@@ -207,6 +207,21 @@ namespace DranoNia.TableViews {
 				} finally {
 				}
 			}
+			[Register ("setColumnCount", "(I)V", "GetSetColumnCount_IHandler")]
+			set {
+				if (id_setColumnCount_I == IntPtr.Zero)
+					id_setColumnCount_I = JNIEnv.GetMethodID (class_ref, "setColumnCount", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setColumnCount_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColumnCount", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_addDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_;
@@ -461,6 +476,211 @@ namespace DranoNia.TableViews {
 			__this.SetHeaderElevation (elevation);
 		}
 #pragma warning restore 0169
+
+		[Register ("addDataClickListener", "(Lde/dranonia/tableview/listeners/TableDataClickListener;)V", "GetAddDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_Handler")]
+		public virtual unsafe void AddDataClickListener (global::DranoNia.TableViews.Listeners.ITableDataClickListener listener)
+		{
+			if (id_addDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_ == IntPtr.Zero)
+				id_addDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_ = JNIEnv.GetMethodID (class_ref, "addDataClickListener", "(Lde/dranonia/tableview/listeners/TableDataClickListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (listener);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_addDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addDataClickListener", "(Lde/dranonia/tableview/listeners/TableDataClickListener;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("addHeaderClickListener", "(Lde/dranonia/tableview/listeners/TableHeaderClickListener;)V", "GetAddHeaderClickListener_Lde_dranonia_tableview_listeners_TableHeaderClickListener_Handler")]
+		public virtual unsafe void AddHeaderClickListener (global::DranoNia.TableViews.Listeners.ITableHeaderClickListener listener)
+		{
+			if (id_addHeaderClickListener_Lde_dranonia_tableview_listeners_TableHeaderClickListener_ == IntPtr.Zero)
+				id_addHeaderClickListener_Lde_dranonia_tableview_listeners_TableHeaderClickListener_ = JNIEnv.GetMethodID (class_ref, "addHeaderClickListener", "(Lde/dranonia/tableview/listeners/TableHeaderClickListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (listener);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_addHeaderClickListener_Lde_dranonia_tableview_listeners_TableHeaderClickListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addHeaderClickListener", "(Lde/dranonia/tableview/listeners/TableHeaderClickListener;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("getColumnWeight", "(I)I", "GetGetColumnWeight_IHandler")]
+		public virtual unsafe int GetColumnWeight (int columnIndex)
+		{
+			if (id_getColumnWeight_I == IntPtr.Zero)
+				id_getColumnWeight_I = JNIEnv.GetMethodID (class_ref, "getColumnWeight", "(I)I");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (columnIndex);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod  (Handle, id_getColumnWeight_I, __args);
+				else
+					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getColumnWeight", "(I)I"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("removeHeaderListener", "(Lde/dranonia/tableview/listeners/TableHeaderClickListener;)V", "GetRemoveHeaderClickListener_Lde_dranonia_tableview_listeners_TableHeaderClickListener_Handler")]
+		public virtual unsafe void RemoveHeaderClickListener (global::DranoNia.TableViews.Listeners.ITableHeaderClickListener listener)
+		{
+			if (id_removeHeaderListener_Lde_dranonia_tableview_listeners_TableHeaderClickListener_ == IntPtr.Zero)
+				id_removeHeaderListener_Lde_dranonia_tableview_listeners_TableHeaderClickListener_ = JNIEnv.GetMethodID (class_ref, "removeHeaderListener", "(Lde/dranonia/tableview/listeners/TableHeaderClickListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (listener);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeHeaderListener_Lde_dranonia_tableview_listeners_TableHeaderClickListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeHeaderListener", "(Lde/dranonia/tableview/listeners/TableHeaderClickListener;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("removeTableDataClickListener", "(Lde/dranonia/tableview/listeners/TableDataClickListener;)V", "GetRemoveDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_Handler")]
+		public virtual unsafe void RemoveDataClickListener (global::DranoNia.TableViews.Listeners.ITableDataClickListener listener)
+		{
+			if (id_removeTableDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_ == IntPtr.Zero)
+				id_removeTableDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_ = JNIEnv.GetMethodID (class_ref, "removeTableDataClickListener", "(Lde/dranonia/tableview/listeners/TableDataClickListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (listener);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_removeTableDataClickListener_Lde_dranonia_tableview_listeners_TableDataClickListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeTableDataClickListener", "(Lde/dranonia/tableview/listeners/TableDataClickListener;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setColumnWeight", "(II)V", "GetSetColumnWeight_IIHandler")]
+		public virtual unsafe void SetColumnWeight (int columnIndex, int columnWeight)
+		{
+			if (id_setColumnWeight_II == IntPtr.Zero)
+				id_setColumnWeight_II = JNIEnv.GetMethodID (class_ref, "setColumnWeight", "(II)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (columnIndex);
+				__args [1] = new JValue (columnWeight);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setColumnWeight_II, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColumnWeight", "(II)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setDataAdapter", "(Lde/dranonia/tableview/TableDataAdapter;)V", "GetSetDataAdapter_Lde_dranonia_tableview_TableDataAdapter_Handler")]
+		public virtual unsafe void SetDataAdapter (global::DranoNia.TableViews.TableDataAdapter dataAdapter)
+		{
+			if (id_setDataAdapter_Lde_dranonia_tableview_TableDataAdapter_ == IntPtr.Zero)
+				id_setDataAdapter_Lde_dranonia_tableview_TableDataAdapter_ = JNIEnv.GetMethodID (class_ref, "setDataAdapter", "(Lde/dranonia/tableview/TableDataAdapter;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (dataAdapter);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setDataAdapter_Lde_dranonia_tableview_TableDataAdapter_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataAdapter", "(Lde/dranonia/tableview/TableDataAdapter;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setDataRowColoriser", "(Lde/dranonia/tableview/colorizers/TableDataRowColorizer;)V", "GetSetDataRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_Handler")]
+		public virtual unsafe void SetDataRowColoriser (global::DranoNia.TableViews.Colorizers.ITableDataRowColorizer coloriser)
+		{
+			if (id_setDataRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_ == IntPtr.Zero)
+				id_setDataRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_ = JNIEnv.GetMethodID (class_ref, "setDataRowColoriser", "(Lde/dranonia/tableview/colorizers/TableDataRowColorizer;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (coloriser);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setDataRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDataRowColoriser", "(Lde/dranonia/tableview/colorizers/TableDataRowColorizer;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setHeaderAdapter", "(Lde/dranonia/tableview/TableHeaderAdapter;)V", "GetSetHeaderAdapter_Lde_dranonia_tableview_TableHeaderAdapter_Handler")]
+		public virtual unsafe void SetHeaderAdapter (global::DranoNia.TableViews.TableHeaderAdapter headerAdapter)
+		{
+			if (id_setHeaderAdapter_Lde_dranonia_tableview_TableHeaderAdapter_ == IntPtr.Zero)
+				id_setHeaderAdapter_Lde_dranonia_tableview_TableHeaderAdapter_ = JNIEnv.GetMethodID (class_ref, "setHeaderAdapter", "(Lde/dranonia/tableview/TableHeaderAdapter;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (headerAdapter);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setHeaderAdapter_Lde_dranonia_tableview_TableHeaderAdapter_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeaderAdapter", "(Lde/dranonia/tableview/TableHeaderAdapter;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setHeaderBackground", "(I)V", "GetSetHeaderBackground_IHandler")]
+		public virtual unsafe void SetHeaderBackground (int resId)
+		{
+			if (id_setHeaderBackground_I == IntPtr.Zero)
+				id_setHeaderBackground_I = JNIEnv.GetMethodID (class_ref, "setHeaderBackground", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (resId);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setHeaderBackground_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeaderBackground", "(I)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setHeaderBackgroundColor", "(I)V", "GetSetHeaderBackgroundColor_IHandler")]
+		public virtual unsafe void SetHeaderBackgroundColor (int color)
+		{
+			if (id_setHeaderBackgroundColor_I == IntPtr.Zero)
+				id_setHeaderBackgroundColor_I = JNIEnv.GetMethodID (class_ref, "setHeaderBackgroundColor", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (color);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setHeaderBackgroundColor_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeaderBackgroundColor", "(I)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("setHeaderElevation", "(I)V", "GetSetHeaderElevation_IHandler")]
+		public virtual unsafe void SetHeaderElevation (int elevation)
+		{
+			if (id_setHeaderElevation_I == IntPtr.Zero)
+				id_setHeaderElevation_I = JNIEnv.GetMethodID (class_ref, "setHeaderElevation", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (elevation);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setHeaderElevation_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeaderElevation", "(I)V"), __args);
+			} finally {
+			}
+		}
 
 		/// <summary>
 		/// Plays the same role for HeaderClick that dataClickListener plays for DataClick: a weak

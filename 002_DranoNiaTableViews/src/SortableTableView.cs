@@ -53,6 +53,33 @@ namespace DranoNia.TableViews {
 		/// </summary>
 		protected SortableTableView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
+		[Register (".ctor", "(Landroid/content/Context;)V", "")]
+		public unsafe SortableTableView (global::Android.Content.Context context) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (context);
+				if (GetType () != typeof (SortableTableView)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_content_Context_ == IntPtr.Zero)
+					id_ctor_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_getHeaderSortStateViewProvider;
 		/// <summary>
 		/// Creates the wrapping delegate on the first request and keeps it in a static field, so
@@ -114,6 +141,21 @@ namespace DranoNia.TableViews {
 				} finally {
 				}
 			}
+			[Register ("setHeaderSortStateViewProvider", "(Lde/dranonia/tableview/providers/SortStateViewProvider;)V", "GetSetHeaderSortStateViewProvider_Lde_dranonia_tableview_providers_SortStateViewProvider_Handler")]
+			set {
+				if (id_setHeaderSortStateViewProvider_Lde_dranonia_tableview_providers_SortStateViewProvider_ == IntPtr.Zero)
+					id_setHeaderSortStateViewProvider_Lde_dranonia_tableview_providers_SortStateViewProvider_ = JNIEnv.GetMethodID (class_ref, "setHeaderSortStateViewProvider", "(Lde/dranonia/tableview/providers/SortStateViewProvider;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setHeaderSortStateViewProvider_Lde_dranonia_tableview_providers_SortStateViewProvider_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeaderSortStateViewProvider", "(Lde/dranonia/tableview/providers/SortStateViewProvider;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getColumnComparator_I;
@@ -135,6 +177,22 @@ namespace DranoNia.TableViews {
 		}
 
 		static IntPtr id_getColumnComparator_I;
+		[Register ("getColumnComparator", "(I)Ljava/util/Comparator;", "GetGetColumnComparator_IHandler")]
+		public virtual unsafe global::Java.Util.IComparator GetColumnComparator (int columnIndex)
+		{
+			if (id_getColumnComparator_I == IntPtr.Zero)
+				id_getColumnComparator_I = JNIEnv.GetMethodID (class_ref, "getColumnComparator", "(I)Ljava/util/Comparator;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (columnIndex);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Util.IComparator> (JNIEnv.CallObjectMethod (Handle, id_getColumnComparator_I, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Util.IComparator> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getColumnComparator", "(I)Ljava/util/Comparator;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setColumnComparator_ILjava_util_Comparator_;
 		static Delegate GetSetColumnComparator_ILjava_util_Comparator_Handler ()
@@ -157,6 +215,23 @@ namespace DranoNia.TableViews {
 		}
 
 		static IntPtr id_setColumnComparator_ILjava_util_Comparator_;
+		[Register ("setColumnComparator", "(ILjava/util/Comparator;)V", "GetSetColumnComparator_ILjava_util_Comparator_Handler")]
+		public virtual unsafe void SetColumnComparator (int columnIndex, global::Java.Util.IComparator columnComparator)
+		{
+			if (id_setColumnComparator_ILjava_util_Comparator_ == IntPtr.Zero)
+				id_setColumnComparator_ILjava_util_Comparator_ = JNIEnv.GetMethodID (class_ref, "setColumnComparator", "(ILjava/util/Comparator;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (columnIndex);
+				__args [1] = new JValue (columnComparator);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setColumnComparator_ILjava_util_Comparator_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColumnComparator", "(ILjava/util/Comparator;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_sort_I;
 		static Delegate GetSort_IHandler ()
@@ -176,6 +251,22 @@ namespace DranoNia.TableViews {
 		}
 
 		static IntPtr id_sort_I;
+		[Register ("sort", "(I)V", "GetSort_IHandler")]
+		public virtual unsafe void Sort (int columnIndex)
+		{
+			if (id_sort_I == IntPtr.Zero)
+				id_sort_I = JNIEnv.GetMethodID (class_ref, "sort", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (columnIndex);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_sort_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sort", "(I)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_sort_Ljava_util_Comparator_;
 		static Delegate GetSort_Ljava_util_Comparator_Handler ()
@@ -197,5 +288,21 @@ namespace DranoNia.TableViews {
 		}
 
 		static IntPtr id_sort_Ljava_util_Comparator_;
+		[Register ("sort", "(Ljava/util/Comparator;)V", "GetSort_Ljava_util_Comparator_Handler")]
+		public virtual unsafe void Sort (global::Java.Util.IComparator comparator)
+		{
+			if (id_sort_Ljava_util_Comparator_ == IntPtr.Zero)
+				id_sort_Ljava_util_Comparator_ = JNIEnv.GetMethodID (class_ref, "sort", "(Ljava/util/Comparator;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (comparator);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_sort_Ljava_util_Comparator_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sort", "(Ljava/util/Comparator;)V"), __args);
+			} finally {
+			}
+		}
 	}
 }

@@ -45,6 +45,22 @@ namespace DranoNia.TableViews
 				} finally {
 				}
 			}
+			// Metadata.xml XPath method reference: path="/api/package[@name='de.dranonia.tableview']/class[@name='TableColumnModel']/method[@name='setColumnCount' and count(parameter)=1 and parameter[1][@type='int']]"
+			[Register ("setColumnCount", "(I)V", "GetSetColumnCount_IHandler")]
+			set {
+				if (id_setColumnCount_I == IntPtr.Zero)
+					id_setColumnCount_I = JNIEnv.GetMethodID (class_ref, "setColumnCount", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (((object) this).GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setColumnCount_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColumnCount", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getColumnCount;
@@ -136,6 +152,24 @@ namespace DranoNia.TableViews
 			global::DranoNia.TableViews.TableColumnModel __this = global::Java.Lang.Object.GetObject<global::DranoNia.TableViews.TableColumnModel> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.GetColumnWeight (columnIndex);
 		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='de.dranonia.tableview']/class[@name='TableColumnModel']/method[@name='getColumnWeight' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("getColumnWeight", "(I)I", "GetGetColumnWeight_IHandler")]
+		public virtual unsafe int GetColumnWeight (int columnIndex)
+		{
+			if (id_getColumnWeight_I == IntPtr.Zero)
+				id_getColumnWeight_I = JNIEnv.GetMethodID (class_ref, "getColumnWeight", "(I)I");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (columnIndex);
+
+				if (((object) this).GetType () == ThresholdType)
+					return JNIEnv.CallIntMethod  (((global::Java.Lang.Object) this).Handle, id_getColumnWeight_I, __args);
+				else
+					return JNIEnv.CallNonvirtualIntMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getColumnWeight", "(I)I"), __args);
+			} finally {
+			}
+		}
 		static Delegate cb_getColumnWeight_I;
 #pragma warning disable 0169
 		static Delegate GetGetColumnWeight_IHandler ()
@@ -155,6 +189,25 @@ namespace DranoNia.TableViews
 		{
 			global::DranoNia.TableViews.TableColumnModel __this = global::Java.Lang.Object.GetObject<global::DranoNia.TableViews.TableColumnModel> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetColumnWeight (columnIndex, columnWeight);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='de.dranonia.tableview']/class[@name='TableColumnModel']/method[@name='setColumnWeight' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
+		[Register ("setColumnWeight", "(II)V", "GetSetColumnWeight_IIHandler")]
+		public virtual unsafe void SetColumnWeight (int columnIndex, int columnWeight)
+		{
+			if (id_setColumnWeight_II == IntPtr.Zero)
+				id_setColumnWeight_II = JNIEnv.GetMethodID (class_ref, "setColumnWeight", "(II)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (columnIndex);
+				__args [1] = new JValue (columnWeight);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setColumnWeight_II, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColumnWeight", "(II)V"), __args);
+			} finally {
+			}
 		}
 		static Delegate cb_setColumnWeight_II;
 #pragma warning disable 0169

@@ -10,7 +10,6 @@ using System;
 using System.Collections;
 using Android.Content;
 using Android.Content.Res;
-using Android.Database;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
@@ -77,6 +76,35 @@ namespace DranoNia.TableViews
         /// </summary>
         protected TableDataAdapter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
+        }
+
+        /// <summary>
+        /// Creates the Java adapter; Java gets its own copy of the data list.
+        /// </summary>
+        [Register(".ctor", "(Landroid/content/Context;Ljava/util/List;)V", "")]
+        public TableDataAdapter(Context context, IList data) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (Handle != IntPtr.Zero)
+                return;
+            IntPtr native_data = JavaList.ToLocalJniHandle(data);
+            try
+            {
+                JValue[] __args = { new JValue(context), new JValue(native_data) };
+                if (GetType() != typeof(TableDataAdapter))
+                {
+                    SetHandle(JNIEnv.StartCreateInstance(GetType(), "(Landroid/content/Context;Ljava/util/List;)V", __args), JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance(Handle, "(Landroid/content/Context;Ljava/util/List;)V", __args);
+                    return;
+                }
+                if (id_ctor_Landroid_content_Context_Ljava_util_List_ == IntPtr.Zero)
+                    id_ctor_Landroid_content_Context_Ljava_util_List_ = JNIEnv.GetMethodID(class_ref, "<init>", "(Landroid/content/Context;Ljava/util/List;)V");
+                SetHandle(JNIEnv.StartCreateInstance(class_ref, id_ctor_Landroid_content_Context_Ljava_util_List_, __args), JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance(Handle, class_ref, id_ctor_Landroid_content_Context_Ljava_util_List_, __args);
+            }
+            finally
+            {
+                JNIEnv.DeleteLocalRef(native_data);
+            }
         }
 
         /// <summary>
@@ -150,6 +178,17 @@ namespace DranoNia.TableViews
                 // not stored in id_getColumnCount.
                 return JNIEnv.CallNonvirtualIntMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getColumnCount", "()I"));
             }
+            [Register("setColumnCount", "(I)V", "GetSetColumnCount_IHandler")]
+            set
+            {
+                if (id_setColumnCount_I == IntPtr.Zero)
+                    id_setColumnCount_I = JNIEnv.GetMethodID(class_ref, "setColumnCount", "(I)V");
+                JValue[] __args = { new JValue(value) };
+                if (GetType() == ThresholdType)
+                    JNIEnv.CallVoidMethod(Handle, id_setColumnCount_I, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setColumnCount", "(I)V"), __args);
+            }
         }
 
         static Delegate GetGetColumnModelHandler()
@@ -194,6 +233,17 @@ namespace DranoNia.TableViews
                 if (GetType() == ThresholdType)
                     return Object.GetObject<TableColumnModel>(JNIEnv.CallObjectMethod(Handle, id_getColumnModel), JniHandleOwnership.TransferLocalRef);
                 return Object.GetObject<TableColumnModel>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getColumnModel", "()Lde/dranonia/tableview/TableColumnModel;")), JniHandleOwnership.TransferLocalRef);
+            }
+            [Register("setColumnModel", "(Lde/dranonia/tableview/TableColumnModel;)V", "GetSetColumnModel_Lde_dranonia_tableview_TableColumnModel_Handler")]
+            set
+            {
+                if (id_setColumnModel_Lde_dranonia_tableview_TableColumnModel_ == IntPtr.Zero)
+                    id_setColumnModel_Lde_dranonia_tableview_TableColumnModel_ = JNIEnv.GetMethodID(class_ref, "setColumnModel", "(Lde/dranonia/tableview/TableColumnModel;)V");
+                JValue[] __args = { new JValue(value) };
+                if (GetType() == ThresholdType)
+                    JNIEnv.CallVoidMethod(Handle, id_setColumnModel_Lde_dranonia_tableview_TableColumnModel_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setColumnModel", "(Lde/dranonia/tableview/TableColumnModel;)V"), __args);
             }
         }
 
@@ -357,6 +407,17 @@ namespace DranoNia.TableViews
             return adapter.GetColumnWeight(columnIndex);
         }
 
+        [Register("getColumnWeight", "(I)I", "GetGetColumnWeight_IHandler")]
+        protected virtual int GetColumnWeight(int columnIndex)
+        {
+            if (id_getColumnWeight_I == IntPtr.Zero)
+                id_getColumnWeight_I = JNIEnv.GetMethodID(class_ref, "getColumnWeight", "(I)I");
+            JValue[] __args = { new JValue(columnIndex) };
+            if (GetType() == ThresholdType)
+                return JNIEnv.CallIntMethod(Handle, id_getColumnWeight_I, __args);
+            return JNIEnv.CallNonvirtualIntMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getColumnWeight", "(I)I"), __args);
+        }
+
         static Delegate GetGetRowData_IHandler()
         {
             if (cb_getRowData_I == null)
@@ -369,6 +430,20 @@ namespace DranoNia.TableViews
             TableDataAdapter adapter = Object.GetObject<TableDataAdapter>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             // The row object from GetRowData is returned to Java as a new local reference.
             return JNIEnv.ToLocalJniHandle(adapter.GetRowData(rowIndex));
+        }
+
+        /// <summary>
+        /// The row at that index in the table's own list, which sorting reorders.
+        /// </summary>
+        [Register("getRowData", "(I)Ljava/lang/Object;", "GetGetRowData_IHandler")]
+        public virtual Object GetRowData(int rowIndex)
+        {
+            if (id_getRowData_I == IntPtr.Zero)
+                id_getRowData_I = JNIEnv.GetMethodID(class_ref, "getRowData", "(I)Ljava/lang/Object;");
+            JValue[] __args = { new JValue(rowIndex) };
+            if (GetType() == ThresholdType)
+                return Object.GetObject<Object>(JNIEnv.CallObjectMethod(Handle, id_getRowData_I, __args), JniHandleOwnership.TransferLocalRef);
+            return Object.GetObject<Object>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getRowData", "(I)Ljava/lang/Object;"), __args), JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate GetSetColumnWeight_IIHandler()
@@ -388,6 +463,18 @@ namespace DranoNia.TableViews
             adapter.SetColumnWeight(columnIndex, columnWeight);
         }
 
+        [Register("setColumnWeight", "(II)V", "GetSetColumnWeight_IIHandler")]
+        protected virtual void SetColumnWeight(int columnIndex, int columnWeight)
+        {
+            if (id_setColumnWeight_II == IntPtr.Zero)
+                id_setColumnWeight_II = JNIEnv.GetMethodID(class_ref, "setColumnWeight", "(II)V");
+            JValue[] __args = { new JValue(columnIndex), new JValue(columnWeight) };
+            if (GetType() == ThresholdType)
+                JNIEnv.CallVoidMethod(Handle, id_setColumnWeight_II, __args);
+            else
+                JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setColumnWeight", "(II)V"), __args);
+        }
+
         static Delegate GetSetRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_Handler()
         {
             if (cb_setRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_ == null)
@@ -402,6 +489,18 @@ namespace DranoNia.TableViews
             // managed code can call it without knowing its concrete Java class.
             ITableDataRowColorizer rowColorizer = Object.GetObject<ITableDataRowColorizer>(native_rowColorizer, JniHandleOwnership.DoNotTransfer);
             adapter.SetRowColoriser(rowColorizer);
+        }
+
+        [Register("setRowColoriser", "(Lde/dranonia/tableview/colorizers/TableDataRowColorizer;)V", "GetSetRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_Handler")]
+        public virtual void SetRowColoriser(ITableDataRowColorizer rowColorizer)
+        {
+            if (id_setRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_ == IntPtr.Zero)
+                id_setRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_ = JNIEnv.GetMethodID(class_ref, "setRowColoriser", "(Lde/dranonia/tableview/colorizers/TableDataRowColorizer;)V");
+            JValue[] __args = { new JValue(rowColorizer) };
+            if (GetType() == ThresholdType)
+                JNIEnv.CallVoidMethod(Handle, id_setRowColoriser_Lde_dranonia_tableview_colorizers_TableDataRowColorizer_, __args);
+            else
+                JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setRowColoriser", "(Lde/dranonia/tableview/colorizers/TableDataRowColorizer;)V"), __args);
         }
     }
 }

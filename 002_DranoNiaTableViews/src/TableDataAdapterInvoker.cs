@@ -30,5 +30,14 @@ namespace DranoNia.TableViews
 		{
 			get { return typeof(TableDataAdapterInvoker); }
 		}
+
+		[Register("getCellView", "(IILandroid/view/ViewGroup;)Landroid/view/View;", "GetGetCellView_IILandroid_view_ViewGroup_Handler")]
+		public override View GetCellView(int rowIndex, int columnIndex, ViewGroup parentView)
+		{
+			if (id_getCellView_IILandroid_view_ViewGroup_ == IntPtr.Zero)
+				id_getCellView_IILandroid_view_ViewGroup_ = JNIEnv.GetMethodID(class_ref, "getCellView", "(IILandroid/view/ViewGroup;)Landroid/view/View;");
+			JValue[] __args = { new JValue(rowIndex), new JValue(columnIndex), new JValue(parentView) };
+			return Object.GetObject<View>(JNIEnv.CallObjectMethod(Handle, id_getCellView_IILandroid_view_ViewGroup_, __args), JniHandleOwnership.TransferLocalRef);
+		}
 	}
 }

@@ -61,6 +61,16 @@ namespace DranoNia.TableViews.Colorizers
 		#pragma warning restore 0649
 
 		IntPtr id_getRowColor_ILjava_lang_Object_;
+		public unsafe int GetRowColor (int rowIndex, global::Java.Lang.Object rowData)
+		{
+			if (id_getRowColor_ILjava_lang_Object_ == IntPtr.Zero)
+				id_getRowColor_ILjava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "getRowColor", "(ILjava/lang/Object;)I");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (rowIndex);
+			__args [1] = new JValue (rowData);
+			int __ret = JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_getRowColor_ILjava_lang_Object_, __args);
+			return __ret;
+		}
 
 		static Delegate GetGetRowColor_ILjava_lang_Object_Handler ()
 		{

@@ -60,6 +60,15 @@ namespace DranoNia.TableViews.Listeners
 		#pragma warning restore 0649
 
 		IntPtr id_onDataClicked_ILjava_lang_Object_;
+		public unsafe void OnDataClicked (int rowIndex, global::Java.Lang.Object clickedData)
+		{
+			if (id_onDataClicked_ILjava_lang_Object_ == IntPtr.Zero)
+				id_onDataClicked_ILjava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "onDataClicked", "(ILjava/lang/Object;)V");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (rowIndex);
+			__args [1] = new JValue (clickedData);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onDataClicked_ILjava_lang_Object_, __args);
+		}
 
 		static Delegate GetOnDataClicked_ILjava_lang_Object_Handler ()
 		{

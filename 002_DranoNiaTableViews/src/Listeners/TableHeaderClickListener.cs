@@ -59,6 +59,14 @@ namespace DranoNia.TableViews.Listeners
 		#pragma warning restore 0649
 
 		IntPtr id_onHeaderClicked_I;
+		public unsafe void OnHeaderClicked (int columnIndex)
+		{
+			if (id_onHeaderClicked_I == IntPtr.Zero)
+				id_onHeaderClicked_I = JNIEnv.GetMethodID (class_ref, "onHeaderClicked", "(I)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (columnIndex);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onHeaderClicked_I, __args);
+		}
 
 		static Delegate GetOnHeaderClicked_IHandler ()
 		{

@@ -82,6 +82,15 @@ namespace DranoNia.TableViews.Providers
 		#pragma warning restore 0649
 
 		IntPtr id_getSortStateViewResource_Lde_dranonia_tableview_SortState_;
+		public unsafe int GetSortStateViewResource (global::DranoNia.TableViews.SortState state)
+		{
+			if (id_getSortStateViewResource_Lde_dranonia_tableview_SortState_ == IntPtr.Zero)
+				id_getSortStateViewResource_Lde_dranonia_tableview_SortState_ = JNIEnv.GetMethodID (class_ref, "getSortStateViewResource", "(Lde/dranonia/tableview/SortState;)I");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (state);
+			int __ret = JNIEnv.CallIntMethod (((global::Java.Lang.Object) this).Handle, id_getSortStateViewResource_Lde_dranonia_tableview_SortState_, __args);
+			return __ret;
+		}
 
 		static Delegate GetGetSortStateViewResource_Lde_dranonia_tableview_SortState_Handler ()
 		{

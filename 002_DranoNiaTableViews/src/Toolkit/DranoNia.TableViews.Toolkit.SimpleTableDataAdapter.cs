@@ -50,5 +50,21 @@ namespace DranoNia.TableViews.Toolkit {
 		{
 		}
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='de.dranonia.tableview.toolkit']/class[@name='SimpleTableDataAdapter']/method[@name='getCellView' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='android.view.ViewGroup']]"
+		[Register ("getCellView", "(IILandroid/view/ViewGroup;)Landroid/view/View;", "")]
+		public override unsafe global::Android.Views.View GetCellView (int rowIndex, int columnIndex, global::Android.Views.ViewGroup parentView)
+		{
+			if (id_getCellView_IILandroid_view_ViewGroup_ == IntPtr.Zero)
+				id_getCellView_IILandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "getCellView", "(IILandroid/view/ViewGroup;)Landroid/view/View;");
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (rowIndex);
+				__args [1] = new JValue (columnIndex);
+				__args [2] = new JValue (parentView);
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getCellView_IILandroid_view_ViewGroup_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 	}
 }

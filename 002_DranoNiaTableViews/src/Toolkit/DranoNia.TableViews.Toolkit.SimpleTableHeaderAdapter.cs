@@ -52,5 +52,57 @@ namespace DranoNia.TableViews.Toolkit {
 		{
 		}
 
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='de.dranonia.tableview.toolkit']/class[@name='SimpleTableHeaderAdapter']/constructor[@name='SimpleTableHeaderAdapter' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String...']]"
+		[Register (".ctor", "(Landroid/content/Context;[Ljava/lang/String;)V", "")]
+		public unsafe SimpleTableHeaderAdapter (global::Android.Content.Context context, params string[] headers) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_headers = JNIEnv.NewArray (headers);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (context);
+				__args [1] = new JValue (native_headers);
+				if (id_ctor_Landroid_content_Context_arrayLjava_lang_String_ == IntPtr.Zero)
+					id_ctor_Landroid_content_Context_arrayLjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;[Ljava/lang/String;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_arrayLjava_lang_String_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Landroid_content_Context_arrayLjava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_headers);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='de.dranonia.tableview.toolkit']/class[@name='SimpleTableHeaderAdapter']/method[@name='getHeaderView' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='android.view.ViewGroup']]"
+		[Register ("getHeaderView", "(ILandroid/view/ViewGroup;)Landroid/view/View;", "")]
+		public override unsafe global::Android.Views.View GetHeaderView (int columnIndex, global::Android.Views.ViewGroup parentView)
+		{
+			if (id_getHeaderView_ILandroid_view_ViewGroup_ == IntPtr.Zero)
+				id_getHeaderView_ILandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "getHeaderView", "(ILandroid/view/ViewGroup;)Landroid/view/View;");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (columnIndex);
+				__args [1] = new JValue (parentView);
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_getHeaderView_ILandroid_view_ViewGroup_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='de.dranonia.tableview.toolkit']/class[@name='SimpleTableHeaderAdapter']/method[@name='setTextColor' and count(parameter)=1 and parameter[1][@type='int']]"
+		[Register ("setTextColor", "(I)V", "")]
+		public unsafe void SetTextColor (int textColor)
+		{
+			if (id_setTextColor_I == IntPtr.Zero)
+				id_setTextColor_I = JNIEnv.GetMethodID (class_ref, "setTextColor", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (textColor);
+				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setTextColor_I, __args);
+			} finally {
+			}
+		}
+
 	}
 }

@@ -67,5 +67,20 @@ namespace DranoNia.TableViews.Toolkit {
 		{
 		}
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='de.dranonia.tableview.toolkit']/class[@name='TableDataRowColorizers']/method[@name='alternatingRows' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='int']]"
+		[global::Android.Runtime.Register ("alternatingRows", "(II)Lde/dranonia/tableview/colorizers/TableDataRowColorizer;", "")]
+		public static unsafe global::DranoNia.TableViews.Colorizers.ITableDataRowColorizer AlternatingRows (int evenRowColor, int oddRowColor)
+		{
+			if (id_alternatingRows_II == IntPtr.Zero)
+				id_alternatingRows_II = JNIEnv.GetStaticMethodID (class_ref, "alternatingRows", "(II)Lde/dranonia/tableview/colorizers/TableDataRowColorizer;");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (evenRowColor);
+				__args [1] = new JValue (oddRowColor);
+				return global::Java.Lang.Object.GetObject<global::DranoNia.TableViews.Colorizers.ITableDataRowColorizer> (JNIEnv.CallStaticObjectMethod (class_ref, id_alternatingRows_II, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 	}
 }

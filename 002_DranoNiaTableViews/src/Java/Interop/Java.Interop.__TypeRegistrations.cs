@@ -57,6 +57,7 @@ namespace Java.Interop {
 					"de/dranonia/tableview/SortState:DranoNia.TableViews.SortState",
 					"de/dranonia/tableview/TableColumnModel:DranoNia.TableViews.TableColumnModel",
 					"de/dranonia/tableview/TableDataAdapter:DranoNia.TableViews.TableDataAdapter",
+					"de/dranonia/tableview/TableDataRowLayout:DranoNia.TableViews.TableDataRowLayout",
 					"de/dranonia/tableview/TableHeaderAdapter:DranoNia.TableViews.TableHeaderAdapter",
 					"de/dranonia/tableview/TableView:DranoNia.TableViews.TableView",
 				};
