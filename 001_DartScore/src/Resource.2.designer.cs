@@ -6,8 +6,47 @@ namespace DartScore {
 	/// <summary>
 	/// Every resource that is used in the android application is represented in this class 
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
+		
+		public class Array {
+			
+			public const int statisticsGames_array = 2131755008;
+			
+			static Array() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Array() {
+			}
+		}
+		
+		public class Color {
+			
+			public const int background_classic = 2131361898;
+			
+			public const int background_dark = 2131361899;
+			
+			public const int background_light = 2131361900;
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
+		}
+		
+		public class Drawable {
+			
+			public const int icon = 2130837778;
+			
+			static Drawable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable() {
+			}
+		}
 		
 		public class Id {
 			
@@ -61,7 +100,47 @@ namespace DartScore {
 			
 			public const int auto = 2131492911;
 			
+			public const int average1 = 2131493254;
+			
+			public const int average2 = 2131493255;
+			
+			public const int average3 = 2131493256;
+			
+			public const int average4 = 2131493257;
+			
+			public const int average5 = 2131493258;
+			
+			public const int average6 = 2131493259;
+			
+			public const int average7 = 2131493260;
+			
+			public const int average8 = 2131493261;
+			
+			public const int average9 = 2131493262;
+			
+			public const int back = 2131493263;
+			
+			public const int backWinner = 2131493264;
+			
 			public const int beginning = 2131492896;
+			
+			public const int best1 = 2131493265;
+			
+			public const int best2 = 2131493266;
+			
+			public const int best3 = 2131493267;
+			
+			public const int best4 = 2131493268;
+			
+			public const int best5 = 2131493269;
+			
+			public const int best6 = 2131493270;
+			
+			public const int best7 = 2131493271;
+			
+			public const int best8 = 2131493272;
+			
+			public const int best9 = 2131493273;
 			
 			public const int bottom = 2131492904;
 			
@@ -129,6 +208,8 @@ namespace DartScore {
 			
 			public const int chronometer = 2131493160;
 			
+			public const int classic = 2131493274;
+			
 			public const int clip_horizontal = 2131492921;
 			
 			public const int clip_vertical = 2131492922;
@@ -145,9 +226,13 @@ namespace DartScore {
 			
 			public const int customPanel = 2131492948;
 			
+			public const int dark = 2131493275;
+			
 			public const int decor_content_parent = 2131492962;
 			
 			public const int default_activity_button = 2131492935;
+			
+			public const int deleteMatchsStats = 2131493276;
 			
 			public const int design_bottom_sheet = 2131493057;
 			
@@ -205,6 +290,10 @@ namespace DartScore {
 			
 			public const int @fixed = 2131492927;
 			
+			public const int game = 2131493277;
+			
+			public const int gameMode = 2131493278;
+			
 			public const int home = 2131492869;
 			
 			public const int homeAsUp = 2131492883;
@@ -239,6 +328,8 @@ namespace DartScore {
 			
 			public const int left = 2131492916;
 			
+			public const int light = 2131493279;
+			
 			public const int line1 = 2131493166;
 			
 			public const int line3 = 2131493168;
@@ -253,11 +344,67 @@ namespace DartScore {
 			
 			public const int masked = 2131493253;
 			
+			public const int mBull1 = 2131493280;
+			
+			public const int mBull2 = 2131493281;
+			
 			public const int media_actions = 2131493154;
+			
+			public const int mGameMode = 2131493282;
 			
 			public const int middle = 2131492898;
 			
+			public const int mImage1 = 2131493283;
+			
+			public const int mImage2 = 2131493284;
+			
+			public const int mImage3 = 2131493285;
+			
 			public const int mini = 2131492926;
+			
+			public const int mNoScore = 2131493286;
+			
+			public const int mOldThrow1 = 2131493287;
+			
+			public const int mOldThrow2 = 2131493288;
+			
+			public const int mOldThrow3 = 2131493289;
+			
+			public const int mPlayer1 = 2131493290;
+			
+			public const int mPlayer2 = 2131493291;
+			
+			public const int mPlayer3 = 2131493292;
+			
+			public const int mPlayer4 = 2131493293;
+			
+			public const int mPlayer5 = 2131493294;
+			
+			public const int mPlayer6 = 2131493295;
+			
+			public const int mPlayer7 = 2131493296;
+			
+			public const int mPlayer8 = 2131493297;
+			
+			public const int mPlayer9 = 2131493298;
+			
+			public const int mPoints1 = 2131493299;
+			
+			public const int mPoints2 = 2131493300;
+			
+			public const int mPoints3 = 2131493301;
+			
+			public const int mPoints4 = 2131493302;
+			
+			public const int mPoints5 = 2131493303;
+			
+			public const int mPoints6 = 2131493304;
+			
+			public const int mPoints7 = 2131493305;
+			
+			public const int mPoints8 = 2131493306;
+			
+			public const int mPoints9 = 2131493307;
 			
 			public const int mr_art = 2131493134;
 			
@@ -309,6 +456,18 @@ namespace DartScore {
 			
 			public const int mr_volume_slider = 2131493142;
 			
+			public const int mRound = 2131493308;
+			
+			public const int mScore = 2131493309;
+			
+			public const int mThrow1 = 2131493310;
+			
+			public const int mThrow2 = 2131493311;
+			
+			public const int mThrow3 = 2131493312;
+			
+			public const int mThrower = 2131493313;
+			
 			public const int multiply = 2131492889;
 			
 			public const int navigation_header_container = 2131493060;
@@ -324,6 +483,24 @@ namespace DartScore {
 			public const int notification_main_column = 2131493157;
 			
 			public const int notification_main_column_container = 2131493156;
+			
+			public const int out1 = 2131493314;
+			
+			public const int out2 = 2131493315;
+			
+			public const int out3 = 2131493316;
+			
+			public const int out4 = 2131493317;
+			
+			public const int out5 = 2131493318;
+			
+			public const int out6 = 2131493319;
+			
+			public const int out7 = 2131493320;
+			
+			public const int out8 = 2131493321;
+			
+			public const int out9 = 2131493322;
 			
 			public const int parallax = 2131492919;
 			
@@ -405,6 +582,24 @@ namespace DartScore {
 			
 			public const int right_side = 2131493158;
 			
+			public const int round1 = 2131493323;
+			
+			public const int round2 = 2131493324;
+			
+			public const int round3 = 2131493325;
+			
+			public const int round4 = 2131493326;
+			
+			public const int round5 = 2131493327;
+			
+			public const int round6 = 2131493328;
+			
+			public const int round7 = 2131493329;
+			
+			public const int round8 = 2131493330;
+			
+			public const int round9 = 2131493331;
+			
 			public const int row1 = 2131493198;
 			
 			public const int row2 = 2131493204;
@@ -422,6 +617,8 @@ namespace DartScore {
 			public const int row8 = 2131493240;
 			
 			public const int row9 = 2131493246;
+			
+			public const int saveSettingsSwitch = 2131493332;
 			
 			public const int screen = 2131492890;
 			
@@ -477,6 +674,8 @@ namespace DartScore {
 			
 			public const int sort_view = 2131493189;
 			
+			public const int soundSwitch = 2131493333;
+			
 			public const int spacer = 2131492940;
 			
 			public const int spinner = 2131493191;
@@ -493,6 +692,8 @@ namespace DartScore {
 			
 			public const int status_bar_latest_event_content = 2131493153;
 			
+			public const int stopAverageSwitch = 2131493334;
+			
 			public const int submenuarrow = 2131492958;
 			
 			public const int submit_area = 2131492975;
@@ -506,6 +707,8 @@ namespace DartScore {
 			public const int swStopAverage = 2131493178;
 			
 			public const int swVibration = 2131493176;
+			
+			public const int TableView = 2131493335;
 			
 			public const int tabMode = 2131492881;
 			
@@ -771,6 +974,8 @@ namespace DartScore {
 			
 			public const int useLogo = 2131492888;
 			
+			public const int vibrationSwitch = 2131493336;
+			
 			public const int view1 = 2131492987;
 			
 			public const int view2 = 2131493075;
@@ -786,6 +991,24 @@ namespace DartScore {
 			public const int visible = 2131493252;
 			
 			public const int volume_item_container = 2131493140;
+			
+			public const int winner1 = 2131493337;
+			
+			public const int winner2 = 2131493338;
+			
+			public const int winner3 = 2131493339;
+			
+			public const int winner4 = 2131493340;
+			
+			public const int winner5 = 2131493341;
+			
+			public const int winner6 = 2131493342;
+			
+			public const int winner7 = 2131493343;
+			
+			public const int winner8 = 2131493344;
+			
+			public const int winner9 = 2131493345;
 			
 			public const int withText = 2131492903;
 			
@@ -903,6 +1126,8 @@ namespace DartScore {
 			
 			public const int abc_select_dialog_material = 2130968602;
 			
+			public const int activity_winner = 2130968652;
+			
 			public const int ATC = 2130968603;
 			
 			public const int Classic = 2130968604;
@@ -934,6 +1159,8 @@ namespace DartScore {
 			public const int design_navigation_menu_item = 2130968617;
 			
 			public const int design_text_input_password_icon = 2130968618;
+			
+			public const int GameField = 2130968653;
 			
 			public const int Info = 2130968619;
 			
@@ -985,6 +1212,10 @@ namespace DartScore {
 			
 			public const int PayPal = 2130968643;
 			
+			public const int paypal_layout = 2130968654;
+			
+			public const int paypal_payment_layout = 2130968655;
+			
 			public const int select_dialog_item_material = 2130968644;
 			
 			public const int select_dialog_multichoice_material = 2130968645;
@@ -998,6 +1229,8 @@ namespace DartScore {
 			public const int Statistic = 2130968649;
 			
 			public const int support_simple_spinner_dropdown_item = 2130968650;
+			
+			public const int TableViewDouble = 2130968656;
 			
 			public const int Winner = 2130968651;
 			
@@ -1407,11 +1640,613 @@ namespace DartScore {
 			
 			public const int pts99 = 2131230902;
 			
+			public const int yippee = 2131230903;
+			
 			static Raw() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Raw() {
+			}
+		}
+		public class String {
+			
+			public const int ATC_100 = 2131558465;
+			
+			public const int ATC_50 = 2131558466;
+			
+			public const int dark = 2131558467;
+			
+			public const int date = 2131558468;
+			
+			public const int deleteMatchsStats = 2131558469;
+			
+			public const int deleteMatchsStatsText = 2131558470;
+			
+			public const int Game_Abort = 2131558471;
+			
+			public const int Game_Abort_txt = 2131558472;
+			
+			public const int games = 2131558473;
+			
+			public const int light = 2131558474;
+			
+			public const int mode = 2131558475;
+			
+			public const int name = 2131558476;
+			
+			public const int Neg_Answ = 2131558477;
+			
+			public const int no = 2131558478;
+			
+			public const int playerStatistic = 2131558479;
+			
+			public const int Pos_Answ = 2131558480;
+			
+			public const int Round = 2131558481;
+			
+			public const int rounds = 2131558482;
+			
+			public const int statistic = 2131558483;
+			
+			public const int throws = 2131558484;
+			
+			public const int x01 = 2131558485;
+			
+			public const int yes = 2131558486;
+			
+			static String() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String() {
+			}
+		}
+		
+		public class Style {
+			
+			public const int AppTheme = 2131296649;
+			
+			public const int AppTheme_Bright = 2131296650;
+			
+			public const int AppTheme_Classic = 2131296651;
+			
+			public const int AppTheme_Dark = 2131296652;
+			
+			public const int AppTheme_Gray = 2131296653;
+			
+			public const int AppTheme_Light = 2131296654;
+			
+			public const int ClassicTheme = 2131296655;
+			
+			public const int CustomStyle = 2131296656;
+			
+			public const int CustomStyleClassic = 2131296657;
+			
+			public const int CustomStyleLight = 2131296658;
+			
+			public const int DarkTheme = 2131296659;
+			
+			public const int LightTheme = 2131296660;
+			
+			public const int MyTheme_Splash = 2131296661;
+			
+			static Style() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style() {
+			}
+		}
+		
+		public class Styleable {
+			
+			public static int[] ActionBar = new int[] {
+					2130771997,
+					2130771999,
+					2130772000,
+					2130772001,
+					2130772002,
+					2130772003,
+					2130772004,
+					2130772005,
+					2130772006,
+					2130772007,
+					2130772008,
+					2130772009,
+					2130772010,
+					2130772011,
+					2130772012,
+					2130772013,
+					2130772014,
+					2130772015,
+					2130772016,
+					2130772017,
+					2130772018,
+					2130772019,
+					2130772020,
+					2130772021,
+					2130772022,
+					2130772023,
+					2130772024,
+					2130772025,
+					2130772089};
+			
+			public static int[] ActionBarLayout = new int[] {
+					16842931};
+			
+			public static int[] ActionMenuItemView = new int[] {
+					16843071};
+			
+			public static int[] ActionMenuView = new int[0];
+			
+			public static int[] ActionMode = new int[] {
+					2130771997,
+					2130772003,
+					2130772004,
+					2130772008,
+					2130772010,
+					2130772026};
+			
+			public static int[] ActivityChooserView = new int[] {
+					2130772027,
+					2130772028};
+			
+			public static int[] AlertDialog = new int[] {
+					16842994,
+					2130772029,
+					2130772030,
+					2130772031,
+					2130772032,
+					2130772033};
+			
+			public static int[] AppBarLayout = new int[] {
+					16842964,
+					2130772024,
+					2130772227};
+			
+			public static int[] AppCompatImageView = new int[] {
+					16843033,
+					2130772035};
+			
+			public static int[] AppCompatTextView = new int[] {
+					16842804,
+					2130772041};
+			
+			public static int[] AppCompatTheme = new int[] {
+					16842839,
+					16842926,
+					2130772042,
+					2130772043,
+					2130772044,
+					2130772045,
+					2130772046,
+					2130772047,
+					2130772048,
+					2130772049,
+					2130772050,
+					2130772051,
+					2130772052,
+					2130772053,
+					2130772054,
+					2130772055,
+					2130772056,
+					2130772057,
+					2130772058,
+					2130772059,
+					2130772060,
+					2130772061,
+					2130772062,
+					2130772063,
+					2130772064,
+					2130772065,
+					2130772066,
+					2130772067,
+					2130772068,
+					2130772069,
+					2130772070,
+					2130772071,
+					2130772072,
+					2130772073,
+					2130772074,
+					2130772075,
+					2130772076,
+					2130772077,
+					2130772078,
+					2130772079,
+					2130772080,
+					2130772081,
+					2130772082,
+					2130772083,
+					2130772084,
+					2130772085,
+					2130772086,
+					2130772087,
+					2130772088,
+					2130772089,
+					2130772090,
+					2130772091,
+					2130772092,
+					2130772093,
+					2130772094,
+					2130772095,
+					2130772096,
+					2130772097,
+					2130772098,
+					2130772099,
+					2130772100,
+					2130772101,
+					2130772102,
+					2130772103,
+					2130772104,
+					2130772105,
+					2130772106,
+					2130772107,
+					2130772108,
+					2130772109,
+					2130772110,
+					2130772111,
+					2130772112,
+					2130772113,
+					2130772114,
+					2130772115,
+					2130772116,
+					2130772117,
+					2130772118,
+					2130772119,
+					2130772120,
+					2130772121,
+					2130772122,
+					2130772123,
+					2130772124,
+					2130772125,
+					2130772126,
+					2130772127,
+					2130772128,
+					2130772129,
+					2130772130,
+					2130772131,
+					2130772132,
+					2130772133,
+					2130772134,
+					2130772135,
+					2130772136,
+					2130772137,
+					2130772138,
+					2130772139,
+					2130772140,
+					2130772141,
+					2130772142,
+					2130772143,
+					2130772144,
+					2130772145,
+					2130772146,
+					2130772147,
+					2130772148,
+					2130772149,
+					2130772150,
+					2130772151,
+					2130772152,
+					2130772153,
+					2130772154};
+			
+			public static int[] ButtonBarLayout = new int[] {
+					2130772156};
+			
+			public static int[] CardView = new int[] {
+					16843071,
+					16843072,
+					2130771968,
+					2130771969,
+					2130771970,
+					2130771971,
+					2130771972,
+					2130771973,
+					2130771974,
+					2130771975,
+					2130771976,
+					2130771977,
+					2130771978};
+			
+			public static int[] CollapsingToolbarLayout = new int[] {
+					2130771999,
+					2130772235,
+					2130772236,
+					2130772237,
+					2130772238,
+					2130772239,
+					2130772240,
+					2130772241,
+					2130772242,
+					2130772243,
+					2130772244,
+					2130772245,
+					2130772246,
+					2130772247,
+					2130772248,
+					2130772249};
+			
+			public static int[] CompoundButton = new int[] {
+					16843015,
+					2130772158,
+					2130772159};
+			
+			public static int[] CoordinatorLayout = new int[] {
+					2130772252,
+					2130772253};
+			
+			public static int[] DesignTheme = new int[] {
+					2130772260,
+					2130772261,
+					2130772262};
+			
+			public static int[] DrawerArrowToggle = new int[] {
+					2130772160,
+					2130772161,
+					2130772162,
+					2130772163,
+					2130772164,
+					2130772165,
+					2130772166,
+					2130772167};
+			
+			public static int[] FloatingActionButton = new int[] {
+					2130772024,
+					2130772225,
+					2130772226,
+					2130772263,
+					2130772264,
+					2130772265,
+					2130772266,
+					2130772267};
+			
+			public static int[] ForegroundLinearLayout = new int[] {
+					16843017,
+					16843264,
+					2130772269};
+			
+			public static int[] LinearLayoutCompat = new int[] {
+					16842927,
+					16842948,
+					16843046,
+					16843047,
+					16843048,
+					2130772007,
+					2130772168,
+					2130772169,
+					2130772170};
+			
+			public static int[] LinearLayoutCompat_Layout = new int[] {
+					16842931,
+					16842996,
+					16842997,
+					16843137};
+			
+			public static int[] ListPopupWindow = new int[] {
+					16843436,
+					16843437};
+			
+			public static int[] MediaRouteButton = new int[] {
+					16843071,
+					16843072,
+					2130771995};
+			
+			public static int[] MenuGroup = new int[] {
+					16842766,
+					16842960,
+					16843156,
+					16843230,
+					16843231,
+					16843232};
+			
+			public static int[] MenuItem = new int[] {
+					16842754,
+					16842766,
+					16842960,
+					16843014,
+					16843156,
+					16843230,
+					16843231,
+					16843233,
+					16843234,
+					16843235,
+					16843236,
+					16843237,
+					16843375,
+					2130772171,
+					2130772172,
+					2130772173,
+					2130772174};
+			
+			public static int[] MenuView = new int[] {
+					16842926,
+					16843052,
+					16843053,
+					16843054,
+					16843055,
+					16843056,
+					16843057,
+					2130772175};
+			
+			public static int[] NavigationView = new int[] {
+					16842964,
+					16842973,
+					16843039,
+					2130772024,
+					2130772270,
+					2130772271,
+					2130772272,
+					2130772273,
+					2130772274,
+					2130772275};
+			
+			public static int[] PopupWindow = new int[] {
+					16843126,
+					16843465,
+					2130772177};
+			
+			public static int[] PopupWindowBackgroundState = new int[] {
+					2130772178};
+			
+			public static int[] RecyclerView = new int[] {
+					16842948,
+					16842993,
+					2130771979,
+					2130771980,
+					2130771981,
+					2130771982};
+			
+			public static int[] ScrimInsetsFrameLayout = new int[] {
+					2130772276};
+			
+			public static int[] SearchView = new int[] {
+					16842970,
+					16843039,
+					16843296,
+					16843364,
+					2130772181,
+					2130772182,
+					2130772183,
+					2130772184,
+					2130772185,
+					2130772186,
+					2130772187,
+					2130772188,
+					2130772189,
+					2130772190,
+					2130772191,
+					2130772192,
+					2130772193};
+			
+			public static int[] SnackbarLayout = new int[] {
+					16843039,
+					2130772024,
+					2130772278};
+			
+			public static int[] Spinner = new int[] {
+					16842930,
+					16843126,
+					16843131,
+					16843362,
+					2130772025};
+			
+			public static int[] SwitchCompat = new int[] {
+					16843044,
+					16843045,
+					16843074,
+					2130772194,
+					2130772195,
+					2130772196,
+					2130772197,
+					2130772198,
+					2130772199,
+					2130772200,
+					2130772201,
+					2130772202,
+					2130772203,
+					2130772204};
+			
+			public static int[] TabItem = new int[] {
+					16842754,
+					16842994,
+					16843087};
+			
+			public static int[] TabLayout = new int[] {
+					2130772279,
+					2130772280,
+					2130772281,
+					2130772282,
+					2130772283,
+					2130772284,
+					2130772285,
+					2130772286,
+					2130772287,
+					2130772288,
+					2130772289,
+					2130772290,
+					2130772291,
+					2130772292,
+					2130772293,
+					2130772294};
+			
+			public static int[] TextAppearance = new int[] {
+					16842901,
+					16842902,
+					16842903,
+					16842904,
+					16842906,
+					16843105,
+					16843106,
+					16843107,
+					16843108,
+					2130772041};
+			
+			public static int[] TextInputLayout = new int[] {
+					16842906,
+					16843088,
+					2130772295,
+					2130772296,
+					2130772297,
+					2130772298,
+					2130772299,
+					2130772300,
+					2130772301,
+					2130772302,
+					2130772303};
+			
+			public static int[] Toolbar = new int[] {
+					16842927,
+					16843072,
+					2130771999,
+					2130772002,
+					2130772006,
+					2130772018,
+					2130772019,
+					2130772020,
+					2130772021,
+					2130772022,
+					2130772023,
+					2130772025,
+					2130772205,
+					2130772206,
+					2130772207,
+					2130772208,
+					2130772209,
+					2130772210,
+					2130772211,
+					2130772212,
+					2130772213,
+					2130772214,
+					2130772215,
+					2130772216,
+					2130772217,
+					2130772218,
+					2130772219,
+					2130772220,
+					2130772221};
+			
+			public static int[] View = new int[] {
+					16842752,
+					16842970,
+					2130772222,
+					2130772223,
+					2130772224};
+			
+			public static int[] ViewBackgroundHelper = new int[] {
+					16842964,
+					2130772225,
+					2130772226};
+			
+			public static int[] ViewStubCompat = new int[] {
+					16842960,
+					16842994,
+					16842995};
+			
+			static Styleable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Styleable() {
 			}
 		}
 	}

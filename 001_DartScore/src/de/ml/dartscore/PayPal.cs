@@ -36,7 +36,7 @@ namespace DartScore.de.ml.dartscore
         {
 
             realm = Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
-            var settings = realm.All<Settings>();
+            var settings = realm.All<models.Settings>();
             var darsetting = settings.FirstOrDefault();
             if (darsetting.Theme.Contains("Dunkel"))
             {

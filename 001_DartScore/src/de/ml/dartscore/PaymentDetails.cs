@@ -19,7 +19,7 @@ namespace DartScore.de.ml.dartscore
         protected override void OnCreate(Bundle savedInstanceState)
         {
             realm = Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
-            var settings = realm.All<Settings>();
+            var settings = realm.All<models.Settings>();
             var darsetting = settings.FirstOrDefault();
             if (darsetting.Theme.Contains("Dunkel"))
             {
@@ -57,7 +57,7 @@ namespace DartScore.de.ml.dartscore
 
         private void showDetails(JSONObject response, string paymentAmount)
         {
-
+            txtId.Text = "Zahlung " + response.GetString("id") + "\nStatus: " + response.GetString("state") + "\nBetrag: " + paymentAmount + " EUR";
         }
 
     }

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Util;
 using Android.Graphics.Drawables;
-using DranoNia.TableViews.Model;
 using DranoNia.TableViews.Toolkit;
 using Android.Support.V7.App;
 using DranoNia.TableViews;
@@ -250,7 +249,7 @@ namespace DartScore.de.ml.dartscore
             mTable.SetColumnComparator(4, database.GetAvgBestComparator());
             mTable.SetColumnComparator(5, database.GetAvgAverageComparator());
 
-            mTable.DataAdapter = new TableDataAdapter(this, database.PlayerStatisticsDoubleOut);
+            mTable.DataAdapter = new TableDataAdapter2(this, database.PlayerStatisticsDoubleOut);
         }
 
         private void spinner_ItemSelected(object sender, ItemSelectedEventArgs e)
@@ -258,7 +257,7 @@ namespace DartScore.de.ml.dartscore
             Spinner spinner = (Spinner)sender;
             database = new Database(spinner.GetItemAtPosition(e.Position).ToString());
 
-            mTable.DataAdapter = new TableDataAdapter(this, database.PlayerStatisticsDoubleOut);    // spinner ändern
+            mTable.DataAdapter = new TableDataAdapter2(this, database.PlayerStatisticsDoubleOut);    // spinner ändern
         }
     }
 
@@ -314,7 +313,7 @@ namespace DartScore.de.ml.dartscore
             mTable.SetColumnComparator(4, database.GetAvgBestComparator());
             mTable.SetColumnComparator(5, database.GetAvgAverageComparator());
 
-            mTable.DataAdapter = new TableDataAdapter(this, database.PlayerStatisticsSingleOut);
+            mTable.DataAdapter = new TableDataAdapter2(this, database.PlayerStatisticsSingleOut);
         }
 
         private void spinner_ItemSelected(object sender, ItemSelectedEventArgs e)
@@ -322,13 +321,13 @@ namespace DartScore.de.ml.dartscore
             Spinner spinner = (Spinner)sender;
             database = new Database(spinner.GetItemAtPosition(e.Position).ToString());
 
-            mTable.DataAdapter = new TableDataAdapter(this, database.PlayerStatisticsSingleOut);    // spinner ändern
+            mTable.DataAdapter = new TableDataAdapter2(this, database.PlayerStatisticsSingleOut);    // spinner ändern
         }
     }
 
-    public class TableDataAdapter : ITableDataAdapter
+    public class TableDataAdapter : DranoNia.TableViews.TableDataAdapter
     {
-        public TableDataAdapter(Android.Content.Context context, IList<models.Statistics> dataSet)
+        public TableDataAdapter(Android.Content.Context context, IList<Stat> dataSet) : base(context, (System.Collections.IList)dataSet)
         {
             Context = context;
             DataSet = dataSet;
@@ -347,47 +346,48 @@ namespace DartScore.de.ml.dartscore
         /// <summary>
         /// The original data set without any change applied
         /// </summary>
-        public ICollection<models.Statistics> RowData { get; }
+        public ICollection<Stat> RowData { get; }
 
         /// <summary>
         /// The current data set - could contain more or less data than the original data set, and the data could be ordered differently
         /// </summary>
-        public IList<models.Statistics> DataSet { get; set; }
+        public IList<Stat> DataSet { get; set; }
 
         /// <summary>
         /// The Android context.
         /// </summary>
         public Android.Content.Context Context { get; }
 
-        public View GetCellView(int rowIndex, int columnIndex, ViewGroup parentView)
+        public override View GetCellView(int rowIndex, int columnIndex, ViewGroup parentView)
         {
             var layout = (TableDataRowLayout)parentView;
+            var stat = (Stat)GetRowData(rowIndex);
             View cellView = null;
             switch (columnIndex)
             {
                 case 0:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Name, this);
+                    cellView = layout.DrawTextCell(stat.Name, this);
                     break;
                 case 1:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Mode.ToString(), this);
+                    cellView = layout.DrawTextCell(stat.GameMode.ToString(), this);
                     break;
                 case 2:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Rounds.ToString(), this);
+                    cellView = layout.DrawTextCell(stat.Round.ToString(), this);
                     break;
                 case 3:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Throws.ToString(), this);
+                    cellView = layout.DrawTextCell(stat.Throw.ToString(), this);
                     break;
                 case 4:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Best.ToString(), this);
+                    cellView = layout.DrawTextCell(stat.Best.ToString(), this);
                     break;
                 case 5:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Out.ToString(), this);
+                    cellView = layout.DrawTextCell(stat.Out.ToString(), this);
                     break;
                 case 6:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Average.ToString(), this);
+                    cellView = layout.DrawTextCell(stat.Average.ToString(), this);
                     break;
                 case 7:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].DateStatistic.ToString(), this);
+                    cellView = layout.DrawTextCell(stat.Date.ToString(), this);
                     break;
 
             }
@@ -397,9 +397,9 @@ namespace DartScore.de.ml.dartscore
 
     #region PlayerStatistics
 
-    public class TableDataAdapter2 : ITableDataAdapter
+    public class TableDataAdapter2 : DranoNia.TableViews.TableDataAdapter
     {
-        public TableDataAdapter2(Android.Content.Context context, IList<models.PlayerStatistics> dataSet)
+        public TableDataAdapter2(Android.Content.Context context, IList<PlayerStat> dataSet) : base(context, (System.Collections.IList)dataSet)
         {
             Context = context;
             DataSet = dataSet;
@@ -418,12 +418,12 @@ namespace DartScore.de.ml.dartscore
         /// <summary>
         /// The original data set without any change applied
         /// </summary>
-        public ICollection<models.PlayerStatistics> RowData { get; }
+        public ICollection<PlayerStat> RowData { get; }
 
         /// <summary>
         /// The current data set - could contain more or less data than the original data set, and the data could be ordered differently
         /// </summary>
-        public IList<models.PlayerStatistics> DataSet { get; set; }
+        public IList<PlayerStat> DataSet { get; set; }
 
         /// <summary>
         /// The Android context.
@@ -437,30 +437,31 @@ namespace DartScore.de.ml.dartscore
         /// <param name="columnIndex">The index of the current column.</param>
         /// <param name="parentView">The parent view object. This view instance might be used to create the cell view, but it must not be modified.</param>
         /// <returns>Returns the view that displays the cell at the given location.</returns>
-        public View GetCellView(int rowIndex, int columnIndex, ViewGroup parentView)
+        public override View GetCellView(int rowIndex, int columnIndex, ViewGroup parentView)
         {
             var layout = (TableDataRowLayout)parentView;
+            var stat = (PlayerStat)GetRowData(rowIndex);
 
             View cellView = null;
             switch (columnIndex)
             {
                 case 0:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Name, this);
+                    cellView = layout.DrawTextCell(stat.Name, this);
                     break;
                 case 1:
-                    cellView = layout.DrawTextCell(DataSet[rowIndex].Games.ToString(), this);
+                    cellView = layout.DrawTextCell(stat.Games.ToString(), this);
                     break;
                 case 2:
-                    cellView = layout.DrawTextCell(Math.Round(DataSet[rowIndex].Rounds, 1).ToString(), this);
+                    cellView = layout.DrawTextCell(Math.Round(stat.AvgRound, 1).ToString(), this);
                     break;
                 case 3:
-                    cellView = layout.DrawTextCell(Math.Round(DataSet[rowIndex].Throws, 1).ToString(), this);
+                    cellView = layout.DrawTextCell(Math.Round(stat.AvgThrows, 1).ToString(), this);
                     break;
                 case 4:
-                    cellView = layout.DrawTextCell(Math.Round(DataSet[rowIndex].BestRound, 1).ToString(), this);
+                    cellView = layout.DrawTextCell(Math.Round(stat.Best, 1).ToString(), this);
                     break;
                 case 5:
-                    cellView = layout.DrawTextCell(Math.Round(DataSet[rowIndex].Average, 1).ToString(), this);
+                    cellView = layout.DrawTextCell(Math.Round(stat.AvgAverage, 1).ToString(), this);
                     break;
             }
 

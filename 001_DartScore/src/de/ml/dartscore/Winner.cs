@@ -89,8 +89,8 @@ namespace DartScore.de.ml.dartscore
         {
             realm = Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
 
-            IEnumerable<Settings> settings = realm.All<Settings>();
-            Settings settingsRealm = settings.FirstOrDefault();
+            IEnumerable<models.Settings> settings = realm.All<models.Settings>();
+            models.Settings settingsRealm = settings.FirstOrDefault();
             if (settingsRealm.Theme.Contains("Dunkel"))
                 SetTheme(Resource.Style.AppTheme_Dark);
             else if (settingsRealm.Theme.Contains("Hell"))
@@ -177,8 +177,8 @@ namespace DartScore.de.ml.dartscore
 
         private void DeleteGameSettings()
         {
-            IEnumerable<Settings> settings = realm.All<Settings>();
-            Settings settingsRealm = settings.FirstOrDefault();
+            IEnumerable<models.Settings> settings = realm.All<models.Settings>();
+            models.Settings settingsRealm = settings.FirstOrDefault();
             IEnumerable<GameSettings> allGameSettings = realm.All<GameSettings>();
             GameSettings gameSettingsRealm = allGameSettings.FirstOrDefault(x => x.Id == 0);
 
