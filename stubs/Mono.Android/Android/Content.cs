@@ -75,12 +75,9 @@ namespace Android.Content
 		}
 
 		public Intent PutExtra (string name, string value) => Put (name, value);
-		public Intent PutExtra (string name, int value) => Put (name, value);
-		public Intent PutExtra (string name, bool value) => Put (name, value);
 		public Intent PutExtra (string name, Android.OS.IParcelable value) => Put (name, value);
 
 		public string GetStringExtra (string name) => extras.TryGetValue (name, out var v) ? v as string : null;
-		public int GetIntExtra (string name, int defaultValue) => extras.TryGetValue (name, out var v) && v is int i ? i : defaultValue;
 		public Java.Lang.Object GetParcelableExtra (string name) => extras.TryGetValue (name, out var v) ? v as Java.Lang.Object : null;
 	}
 

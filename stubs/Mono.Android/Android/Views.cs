@@ -255,10 +255,8 @@ namespace Android.Widget
 
 		public virtual string Text { get; set; } = "";
 		public Android.Graphics.Color? TextColor { get; private set; }
-		public float TextSize { get; set; }
 		public string Hint { get; set; }
 
-		public void SetText (string text) => Text = text;
 		public void SetTextColor (Android.Graphics.Color color) => TextColor = color;
 	}
 
@@ -284,15 +282,9 @@ namespace Android.Graphics
 		public Color (int argb) { Argb = argb; }
 		public Color (byte r, byte g, byte b, byte a = 255) { Argb = (a << 24) | (r << 16) | (g << 8) | b; }
 		public int Argb { get; }
-		public byte A => (byte) (Argb >> 24);
-		public byte R => (byte) (Argb >> 16);
-		public byte G => (byte) (Argb >> 8);
-		public byte B => (byte) Argb;
 		public int ToArgb () => Argb;
 		public static implicit operator int (Color c) => c.Argb;
-		public static Color Black => new Color (unchecked ((int) 0xFF000000));
 		public static Color White => new Color (unchecked ((int) 0xFFFFFFFF));
-		public static Color Transparent => new Color (0);
 		public static Color Gray => new Color (unchecked ((int) 0xFF808080));
 		public static Color DarkGreen => new Color (unchecked ((int) 0xFF006400));
 		public override string ToString () => "#" + ((uint) Argb).ToString ("X8");

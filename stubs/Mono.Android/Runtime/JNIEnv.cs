@@ -117,17 +117,14 @@ namespace Android.Runtime
 
 		public static bool IsInstanceOf (IntPtr jobject, IntPtr jclass) => JavaVm.IsInstanceOf (JavaVm.Java (jobject), Class (jclass));
 
-		public static bool IsSameObject (IntPtr ref1, IntPtr ref2) => ReferenceEquals (JavaVm.Java (ref1), JavaVm.Java (ref2));
 
 		#endregion
 
 		#region References
 
 		public static IntPtr NewGlobalRef (IntPtr jobject) => jobject;
-		public static IntPtr NewLocalRef (IntPtr jobject) => jobject;
 		public static void DeleteGlobalRef (IntPtr jobject) { }
 		public static void DeleteLocalRef (IntPtr jobject) { }
-		public static void DeleteWeakGlobalRef (IntPtr jobject) { }
 		public static IntPtr ToJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => ToJniHandle (value);
 
@@ -189,54 +186,12 @@ namespace Android.Runtime
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) { Invoke (jobject, jclass, jmethod, (JValue []) null); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (jobject, jclass, jmethod, parms); }
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Invoke (jobject, jclass, jmethod, parms); }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { Invoke (IntPtr.Zero, jclass, jmethod, (JValue []) null); }
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Invoke (IntPtr.Zero, jclass, jmethod, parms); }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Invoke (IntPtr.Zero, jclass, jmethod, parms); }
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => (bool) Invoke (jobject, IntPtr.Zero, jmethod, (JValue []) null);
-		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => (bool) Invoke (jobject, IntPtr.Zero, jmethod, parms);
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => (bool) Invoke (jobject, IntPtr.Zero, jmethod, parms);
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (bool) Invoke (jobject, jclass, jmethod, (JValue []) null);
-		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (bool) Invoke (jobject, jclass, jmethod, parms);
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (bool) Invoke (jobject, jclass, jmethod, parms);
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) => (bool) Invoke (IntPtr.Zero, jclass, jmethod, (JValue []) null);
-		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => (bool) Invoke (IntPtr.Zero, jclass, jmethod, parms);
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (bool) Invoke (IntPtr.Zero, jclass, jmethod, parms);
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => (int) Invoke (jobject, IntPtr.Zero, jmethod, (JValue []) null);
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => (int) Invoke (jobject, IntPtr.Zero, jmethod, parms);
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => (int) Invoke (jobject, IntPtr.Zero, jmethod, parms);
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (int) Invoke (jobject, jclass, jmethod, (JValue []) null);
 		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (int) Invoke (jobject, jclass, jmethod, parms);
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (int) Invoke (jobject, jclass, jmethod, parms);
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) => (int) Invoke (IntPtr.Zero, jclass, jmethod, (JValue []) null);
-		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => (int) Invoke (IntPtr.Zero, jclass, jmethod, parms);
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (int) Invoke (IntPtr.Zero, jclass, jmethod, parms);
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod) => (long) Invoke (jobject, IntPtr.Zero, jmethod, (JValue []) null);
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => (long) Invoke (jobject, IntPtr.Zero, jmethod, parms);
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => (long) Invoke (jobject, IntPtr.Zero, jmethod, parms);
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (long) Invoke (jobject, jclass, jmethod, (JValue []) null);
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (long) Invoke (jobject, jclass, jmethod, parms);
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (long) Invoke (jobject, jclass, jmethod, parms);
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) => (long) Invoke (IntPtr.Zero, jclass, jmethod, (JValue []) null);
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => (long) Invoke (IntPtr.Zero, jclass, jmethod, parms);
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (long) Invoke (IntPtr.Zero, jclass, jmethod, parms);
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod) => (float) Invoke (jobject, IntPtr.Zero, jmethod, (JValue []) null);
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => (float) Invoke (jobject, IntPtr.Zero, jmethod, parms);
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => (float) Invoke (jobject, IntPtr.Zero, jmethod, parms);
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (float) Invoke (jobject, jclass, jmethod, (JValue []) null);
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (float) Invoke (jobject, jclass, jmethod, parms);
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (float) Invoke (jobject, jclass, jmethod, parms);
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod) => (float) Invoke (IntPtr.Zero, jclass, jmethod, (JValue []) null);
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => (float) Invoke (IntPtr.Zero, jclass, jmethod, parms);
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (float) Invoke (IntPtr.Zero, jclass, jmethod, parms);
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) => (double) Invoke (jobject, IntPtr.Zero, jmethod, (JValue []) null);
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => (double) Invoke (jobject, IntPtr.Zero, jmethod, parms);
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => (double) Invoke (jobject, IntPtr.Zero, jmethod, parms);
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => (double) Invoke (jobject, jclass, jmethod, (JValue []) null);
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (double) Invoke (jobject, jclass, jmethod, parms);
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (double) Invoke (jobject, jclass, jmethod, parms);
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod) => (double) Invoke (IntPtr.Zero, jclass, jmethod, (JValue []) null);
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => (double) Invoke (IntPtr.Zero, jclass, jmethod, parms);
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) => (double) Invoke (IntPtr.Zero, jclass, jmethod, parms);
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => JavaVm.Handle (Invoke (jobject, IntPtr.Zero, jmethod, (JValue []) null));
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVm.Handle (Invoke (jobject, IntPtr.Zero, jmethod, parms));
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => JavaVm.Handle (Invoke (jobject, IntPtr.Zero, jmethod, parms));
@@ -326,10 +281,7 @@ namespace Android.Runtime
 		}
 
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => JavaVm.Handle (Read (JavaVm.Java (jobject), JavaVm.Java (jobject).GetType (), jfieldID));
-		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) => (int) Read (JavaVm.Java (jobject), JavaVm.Java (jobject).GetType (), jfieldID);
-		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) => (bool) Read (JavaVm.Java (jobject), JavaVm.Java (jobject).GetType (), jfieldID);
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) => JavaVm.Handle (Read (null, Class (jclass).Type, jfieldID));
-		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) => (int) Read (null, Class (jclass).Type, jfieldID);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) => Write (jobject, jfieldID, JavaVm.Java (val));
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, int val) => Write (jobject, jfieldID, val);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool val) => Write (jobject, jfieldID, val);
@@ -349,7 +301,6 @@ namespace Android.Runtime
 		public static IntPtr NewArray<T> (T [] array) where T : IJavaObject
 			=> array == null ? IntPtr.Zero : JavaVm.Handle (array.Select (e => JavaVm.Java (ToJniHandle (e))).ToArray ());
 
-		public static int GetArrayLength (IntPtr array_ptr) => ((Array) JavaVm.Java (array_ptr)).Length;
 
 		/// <summary>Copies a Java array into a managed one; Java objects come back as wrappers of the element type.</summary>
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
