@@ -19,19 +19,10 @@ namespace Xamarin.PayPal.Android
 	[Register ("com/paypal/android/sdk/payments/PayPalConfiguration", DoNotGenerateAcw = true)]
 	public class PayPalConfiguration : Java.Lang.Object, IParcelable
 	{
-		string environment, clientId;
+		/// <summary>The stand-in talks to no server, so its settings change nothing.</summary>
+		public PayPalConfiguration Environment (string environment) => this;
 
-		public PayPalConfiguration Environment (string environment)
-		{
-			this.environment = environment;
-			return this;
-		}
-
-		public PayPalConfiguration ClientId (string clientId)
-		{
-			this.clientId = clientId;
-			return this;
-		}
+		public PayPalConfiguration ClientId (string clientId) => this;
 	}
 
 	[Register ("com/paypal/android/sdk/payments/PayPalService", DoNotGenerateAcw = true)]
@@ -48,39 +39,25 @@ namespace Xamarin.PayPal.Android
 		public PayPalPayment (BigDecimal amount, string currencyCode, string shortDescription, string paymentIntent)
 		{
 			Amount = amount;
-			CurrencyCode = currencyCode;
-			ShortDescription = shortDescription;
-			PaymentIntent = paymentIntent;
 		}
 
 		internal BigDecimal Amount { get; }
-		internal string CurrencyCode { get; }
-		internal string ShortDescription { get; }
-		internal string PaymentIntent { get; }
 	}
 
 	[Register ("com/paypal/android/sdk/payments/PaymentConfirmation", DoNotGenerateAcw = true)]
 	public class PaymentConfirmation : Java.Lang.Object, IParcelable
 	{
-		readonly PayPalPayment payment;
 		readonly string id, state;
 
-		internal PaymentConfirmation (PayPalPayment payment, string id, string state)
+		internal PaymentConfirmation (string id, string state)
 		{
-			this.payment = payment;
 			this.id = id;
 			this.state = state;
 		}
 
-		/// <summary>{"response": {"id", "state", "intent"}, "payment": {"amount", "currency_code", "short_description", "intent"}}</summary>
+		/// <summary>{"response": {"id", "state"}}</summary>
 		public JSONObject ToJSONObject ()
-			=> new JSONObject ()
-				.Put ("response", new JSONObject ().Put ("id", id).Put ("state", state).Put ("intent", payment.PaymentIntent))
-				.Put ("payment", new JSONObject ()
-					.Put ("amount", payment.Amount.ToString ())
-					.Put ("currency_code", payment.CurrencyCode)
-					.Put ("short_description", payment.ShortDescription)
-					.Put ("intent", payment.PaymentIntent));
+			=> new JSONObject ().Put ("response", new JSONObject ().Put ("id", id).Put ("state", state));
 	}
 
 	[Register ("com/paypal/android/sdk/payments/PaymentActivity", DoNotGenerateAcw = true)]
@@ -101,7 +78,7 @@ namespace Xamarin.PayPal.Android
 				SetResult ((Result) ResultExtrasInvalid);
 			else if (Approves)
 				SetResult (Result.Ok, new global::Android.Content.Intent ()
-					.PutExtra (ExtraResultConfirmation, new PaymentConfirmation (payment, "PAY-" + Guid.NewGuid ().ToString ("N").Substring (0, 24).ToUpperInvariant (), "approved")));
+					.PutExtra (ExtraResultConfirmation, new PaymentConfirmation ("PAY-" + Guid.NewGuid ().ToString ("N").Substring (0, 24).ToUpperInvariant (), "approved")));
 			else
 				SetResult (Result.Canceled);
 			Finish ();

@@ -32,7 +32,6 @@ namespace de.dranonia.tableview
 
 		public TableView (Context context, IAttributeSet attributes, int styleAttributes) : base (context, attributes)
 		{
-			Orientation = Orientation.Vertical;
 			header = new LinearLayout (context);
 			render ();
 		}

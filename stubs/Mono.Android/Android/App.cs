@@ -33,7 +33,6 @@ namespace Android.App
 	public enum Result
 	{
 		Canceled = 0,
-		FirstUser = 1,
 		Ok = -1,
 	}
 
@@ -353,8 +352,6 @@ namespace Android.Support.V7.App
 				dialog.OnNegative = handler;
 				return this;
 			}
-
-			public AlertDialog Create () => dialog;
 
 			public AlertDialog Show ()
 			{

@@ -26,8 +26,6 @@ namespace Android.Content
 
 		public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.App;
 
-		public string GetString (int resId) => Resources.GetString (resId);
-
 		public Drawable GetDrawable (int id) => Resources.GetDrawable (id, null);
 
 		public Java.Lang.Object GetSystemService (string name) => name == VibratorService ? new Android.OS.Vibrator () : null;
@@ -60,13 +58,8 @@ namespace Android.Content
 		/// <summary>The class of the component to start.</summary>
 		internal Type Type { get; }
 
-		internal ActivityFlags Flags { get; private set; }
-
-		public Intent AddFlags (ActivityFlags flags)
-		{
-			Flags |= flags;
-			return this;
-		}
+		/// <summary>Flags change nothing here: the stand-in has one task.</summary>
+		public Intent AddFlags (ActivityFlags flags) => this;
 
 		Intent Put (string name, object value)
 		{

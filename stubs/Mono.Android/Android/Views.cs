@@ -176,8 +176,6 @@ namespace Android.Views
 			}
 			if (view is Android.Widget.CompoundButton button)
 				button.Checked = A ("checked") == "true";
-			if (view is Android.Widget.LinearLayout linear)
-				linear.Orientation = A ("orientation") == "vertical" ? Android.Widget.Orientation.Vertical : Android.Widget.Orientation.Horizontal;
 			foreach (var child in e.Elements ())
 				((ViewGroup) view).AddView (Build (child));
 			return view;
@@ -215,12 +213,6 @@ namespace Android.Widget
 {
 	using Android.Views;
 
-	public enum Orientation
-	{
-		Horizontal = 0,
-		Vertical = 1,
-	}
-
 	[Register ("android/widget/LinearLayout", DoNotGenerateAcw = true)]
 	public class LinearLayout : ViewGroup
 	{
@@ -229,8 +221,6 @@ namespace Android.Widget
 		public LinearLayout (Context context, Android.Util.IAttributeSet attrs) : base (context) { }
 
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		public Orientation Orientation { get; set; } = Orientation.Horizontal;
 
 		[Register ("android/widget/LinearLayout$LayoutParams", DoNotGenerateAcw = true)]
 		public class LayoutParams : ViewGroupLayoutParams

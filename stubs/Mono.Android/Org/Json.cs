@@ -42,15 +42,10 @@ namespace Org.Json
 		public string GetString (string name)
 			=> Get (name) is JsonValue v && v.TryGetValue (out string s) ? s : Get (name).ToJsonString ();
 
-		/// <summary>Puts a value (a JSONObject, or any other object as its text); null removes the name.</summary>
+		/// <summary>Puts a value: a JSONObject, or any other object as its text.</summary>
 		public JSONObject Put (string name, Java.Lang.Object value)
 		{
-			if (value == null)
-				node.Remove (name);
-			else if (value is JSONObject o)
-				node [name] = o.node.Parent == null ? o.node : o.node.DeepClone ();
-			else
-				node [name] = value.ToString ();
+			node [name] = value is JSONObject o ? o.node : value?.ToString ();
 			return this;
 		}
 

@@ -200,7 +200,6 @@ namespace Android.Runtime
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) => JavaVm.Handle (Invoke (jobject, jclass, jmethod, parms));
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) => JavaVm.Handle (Invoke (IntPtr.Zero, jclass, jmethod, (JValue []) null));
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaVm.Handle (Invoke (IntPtr.Zero, jclass, jmethod, parms));
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) => JavaVm.Handle (Invoke (IntPtr.Zero, jclass, jmethod, parms));
 
 		#endregion
 
@@ -218,9 +217,6 @@ namespace Android.Runtime
 			var m = JavaVm.Member (constructorId);
 			return JavaVm.Handle (JavaVm.New (Class (jclass), m.Signature, Args (m.Signature, k => constructorParameters [k])));
 		}
-
-		public static unsafe IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, JValue* constructorParameters)
-			=> JavaVm.Handle (JavaVm.New (JavaVm.FindClass (jniClassName), jniCtorSignature, Args (jniCtorSignature, k => constructorParameters [k])));
 
 		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue [] constructorParameters)
 			=> JavaVm.Handle (JavaVm.New (JavaVm.FindClass (jniClassName), jniCtorSignature, Args (jniCtorSignature, k => constructorParameters [k])));
@@ -283,8 +279,6 @@ namespace Android.Runtime
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => JavaVm.Handle (Read (JavaVm.Java (jobject), JavaVm.Java (jobject).GetType (), jfieldID));
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) => JavaVm.Handle (Read (null, Class (jclass).Type, jfieldID));
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) => Write (jobject, jfieldID, JavaVm.Java (val));
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, int val) => Write (jobject, jfieldID, val);
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool val) => Write (jobject, jfieldID, val);
 
 		#endregion
 
@@ -295,11 +289,6 @@ namespace Android.Runtime
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) => JavaVm.Java (value)?.ToString ();
 
 		public static IntPtr NewArray (string [] array) => array == null ? IntPtr.Zero : JavaVm.Handle (array.Clone ());
-
-		public static IntPtr NewArray (int [] array) => array == null ? IntPtr.Zero : JavaVm.Handle (array.Clone ());
-
-		public static IntPtr NewArray<T> (T [] array) where T : IJavaObject
-			=> array == null ? IntPtr.Zero : JavaVm.Handle (array.Select (e => JavaVm.Java (ToJniHandle (e))).ToArray ());
 
 
 		/// <summary>Copies a Java array into a managed one; Java objects come back as wrappers of the element type.</summary>
