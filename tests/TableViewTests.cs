@@ -41,6 +41,18 @@ namespace Tests
 				var player = (Player) GetRowData (rowIndex);
 				return ((TableDataRowLayout) parentView).DrawTextCell (columnIndex == 0 ? player.Name : player.Score.ToString (), this);
 			}
+
+			public TableColumnModel Model { get => ColumnModel; set => ColumnModel = value; }
+			public int WeightSum => ColumnWeightSum;
+		}
+
+		sealed class NameHeader : TableHeaderAdapter
+		{
+			public NameHeader (Context context) : base (context) { }
+
+			public override View GetHeaderView (int columnIndex, ViewGroup parentView) => new TextView (Context) { Text = "Column " + columnIndex };
+
+			public int WeightSum => ColumnWeightSum;
 		}
 
 		static bool registered;
@@ -106,6 +118,48 @@ namespace Tests
 			HeaderCell (view, 1).PerformClick ();
 			Assert.Equal (new [] { "Anna 3", "Clara 2", "Bernd 1" }, Rows (view));
 			Assert.Equal (new [] { "NOT_SORTABLE", "SORTED_DESC" }, SortStates (view));
+		}
+
+		[Fact]
+		public void TheHeaderRowTakesABackgroundColourOrResourceAndAnElevationThatStayThroughSorting ()
+		{
+			var (table, view, _) = Table ();
+			var header = view.GetChildAt (0);
+
+			table.SetHeaderBackgroundColor (Odd);
+			table.SetHeaderElevation (4);
+			Assert.Equal (Odd.ToArgb (), header.BackgroundColor?.ToArgb ());
+			Assert.Equal (4f, header.Elevation);
+
+			table.SetHeaderBackground (DartScore.Resource.Drawable.icon);
+			HeaderCell (view, 1).PerformClick ();
+			Assert.Same (header, view.GetChildAt (0));
+			Assert.Equal (DartScore.Resource.Drawable.icon, header.BackgroundResource);
+			Assert.Null (header.BackgroundColor);
+			Assert.Equal (4f, header.Elevation);
+		}
+
+		[Fact]
+		public void AdaptersOfTheirOwnReadTheTablesColumnModelAndWeightSum ()
+		{
+			var (table, view, _) = Table ();
+			var adapter = (PlayerAdapter) table.DataAdapter;
+			var header = new NameHeader (new Screen ());
+			table.SetHeaderAdapter (header);
+
+			Assert.Equal ("Column 1", ((TextView) HeaderCell (view, 1).GetChildAt (0)).Text);
+			Assert.Equal (2, adapter.Model.ColumnCount);
+			Assert.Equal (3, adapter.Model.GetColumnWeight (0));
+			// The column without a weight counts 1; the adapters see the table's own model change.
+			Assert.Equal (4, adapter.WeightSum);
+			table.ColumnCount = 3;
+			Assert.Equal (5, adapter.WeightSum);
+			Assert.Equal (5, header.WeightSum);
+
+			var spare = new PlayerAdapter (new Screen (), new List<Player> ());
+			Assert.Equal (0, spare.WeightSum);
+			spare.Model = adapter.Model;
+			Assert.Equal (5, spare.WeightSum);
 		}
 
 		[Fact]

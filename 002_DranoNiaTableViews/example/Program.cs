@@ -1,5 +1,5 @@
-// A sortable table on the stand-in runtime: a header, a comparator per column, alternating row
-// colours and the bright arrows. It taps the score header twice and the first row, and prints the
+// A sortable table on the stand-in runtime: a header with its background colour and elevation, a
+// comparator per column, alternating row colours and the bright arrows. It taps the score header twice and the first row, and prints the
 // rows, the sort states and the events. Rows come from the arguments ("Name,Score") or are built in.
 using System;
 using System.Collections;
@@ -65,6 +65,8 @@ static class Program
 		table.SetColumnComparator (1, new ByScore ());
 		table.SetDataRowColoriser (TableDataRowColorizers.AlternatingRows (Color.White, new Color (0xEE, 0xEE, 0xEE)));
 		table.HeaderSortStateViewProvider = SortStateViewProviders.BrightArrows ();
+		table.SetHeaderBackgroundColor (new Color (0x33, 0x33, 0x33));
+		table.SetHeaderElevation (4);
 		table.HeaderClick += (s, e) => Console.WriteLine ("header tapped: column " + e.ColumnIndex);
 		table.DataClick += (s, e) => Console.WriteLine ("row tapped: " + e.RowIndex + " = " + e.ClickedData);
 		table.DataAdapter = new PlayerAdapter (context, players);
@@ -82,6 +84,7 @@ static class Program
 	static void Print (ViewGroup table)
 	{
 		var header = (ViewGroup) table.GetChildAt (0);
+		Console.Write ($"{header.BackgroundColor} elevation {header.Elevation}:   ");
 		for (int c = 0; c < header.ChildCount; c++) {
 			var cell = (ViewGroup) header.GetChildAt (c);
 			var arrow = (ImageView) cell.GetChildAt (1);

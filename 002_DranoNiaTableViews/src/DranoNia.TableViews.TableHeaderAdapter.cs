@@ -84,6 +84,37 @@ namespace DranoNia.TableViews {
 		}
 
 		/// <summary>
+		/// Creates the Java adapter of a managed subclass; the table that it is set on hands it the
+		/// column model.
+		/// </summary>
+		[Register (".ctor", "(Landroid/content/Context;)V", "")]
+		protected unsafe TableHeaderAdapter (global::Android.Content.Context context) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (context);
+				if (GetType () != typeof (TableHeaderAdapter)) {
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_content_Context_ == IntPtr.Zero)
+					id_ctor_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;)V");
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		/// <summary>
 		/// Cached so the handler returns the same delegate every time it is asked.
 		/// </summary>
 		static Delegate cb_getColumnCount;

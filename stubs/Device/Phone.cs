@@ -163,6 +163,10 @@ namespace Device
 				s.Add ("image " + (Resources.App.Name ("Drawable", img.ImageResource) ?? img.ImageResource.ToString ()));
 			if (v.BackgroundColor is Android.Graphics.Color bg)
 				s.Add ("bg " + bg);
+			if (v.BackgroundResource != 0)
+				s.Add ("bg " + (Resources.App.Name ("Drawable", v.BackgroundResource) ?? v.BackgroundResource.ToString ()));
+			if (v.Elevation != 0)
+				s.Add ("elevation " + v.Elevation);
 			if (v.ContentDescription != null)
 				s.Add ("desc \"" + v.ContentDescription + "\"");
 			if (!v.Enabled)

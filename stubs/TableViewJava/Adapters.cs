@@ -5,7 +5,9 @@
  */
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
+using Android.Content.Res;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
@@ -30,6 +32,9 @@ namespace de.dranonia.tableview
 		public int getColumnWeight (int columnIndex) => weights.TryGetValue (columnIndex, out var weight) ? weight : 1;
 
 		public void setColumnWeight (int columnIndex, int columnWeight) => weights [columnIndex] = columnWeight;
+
+		/// <summary>The weights of all columns; a column given no weight counts 1, as the table lays it out.</summary>
+		public int getColumnWeightSum () => Enumerable.Range (0, columnCount).Sum (getColumnWeight);
 	}
 
 	/// <summary>Holds its own Java list of the rows (the list it is given is Java's copy); the table sorts it.</summary>
@@ -37,6 +42,7 @@ namespace de.dranonia.tableview
 	public class TableDataAdapter : ArrayAdapter
 	{
 		internal object rowColoriser;
+		TableColumnModel columnModel = new TableColumnModel (0);
 
 		public TableDataAdapter (Context context, IList data) : base (context, 0)
 		{
@@ -50,22 +56,64 @@ namespace de.dranonia.tableview
 
 		public void setRowColoriser (object rowColorizer) => rowColoriser = rowColorizer;
 
+		public LayoutInflater getLayoutInflater () => LayoutInflater.From (Context);
+
+		public Resources getResources () => Context.Resources;
+
+		public TableColumnModel getColumnModel () => columnModel;
+
+		public void setColumnModel (TableColumnModel columnModel) => this.columnModel = columnModel;
+
+		public int getColumnCount () => columnModel.getColumnCount ();
+
+		public void setColumnCount (int columnCount) => columnModel.setColumnCount (columnCount);
+
+		public int getColumnWeight (int columnIndex) => columnModel.getColumnWeight (columnIndex);
+
+		public void setColumnWeight (int columnIndex, int columnWeight) => columnModel.setColumnWeight (columnIndex, columnWeight);
+
+		public int getColumnWeightSum () => columnModel.getColumnWeightSum ();
+
 		/// <summary>Abstract in Java: a subclass answers it.</summary>
 		public virtual View getCellView (int rowIndex, int columnIndex, ViewGroup parentView)
 			=> throw new Java.Lang.Exception ("java.lang.AbstractMethodError: getCellView");
 	}
 
 	[JavaClass ("de/dranonia/tableview/TableHeaderAdapter")]
-	public abstract class TableHeaderAdapter
+	public class TableHeaderAdapter
 	{
-		protected TableHeaderAdapter (Context context)
+		TableColumnModel columnModel = new TableColumnModel (0);
+
+		public TableHeaderAdapter (Context context)
 		{
 			this.context = context;
 		}
 
 		protected readonly Context context;
 
-		public abstract View getHeaderView (int columnIndex, ViewGroup parentView);
+		public Context getContext () => context;
+
+		public LayoutInflater getLayoutInflater () => LayoutInflater.From (context);
+
+		public Resources getResources () => context.Resources;
+
+		public TableColumnModel getColumnModel () => columnModel;
+
+		public void setColumnModel (TableColumnModel columnModel) => this.columnModel = columnModel;
+
+		public int getColumnCount () => columnModel.getColumnCount ();
+
+		public void setColumnCount (int columnCount) => columnModel.setColumnCount (columnCount);
+
+		public int getColumnWeight (int columnIndex) => columnModel.getColumnWeight (columnIndex);
+
+		public void setColumnWeight (int columnIndex, int columnWeight) => columnModel.setColumnWeight (columnIndex, columnWeight);
+
+		public int getColumnWeightSum () => columnModel.getColumnWeightSum ();
+
+		/// <summary>Abstract in Java: a subclass answers it.</summary>
+		public virtual View getHeaderView (int columnIndex, ViewGroup parentView)
+			=> throw new Java.Lang.Exception ("java.lang.AbstractMethodError: getHeaderView");
 	}
 
 	[JavaClass ("de/dranonia/tableview/SortState")]

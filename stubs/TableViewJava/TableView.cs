@@ -55,14 +55,29 @@ namespace de.dranonia.tableview
 		public void setHeaderAdapter (TableHeaderAdapter headerAdapter)
 		{
 			this.headerAdapter = headerAdapter;
+			handOnColumnModel (headerAdapter);
 			render ();
 		}
 
 		public virtual void setDataAdapter (TableDataAdapter dataAdapter)
 		{
 			tableDataAdapter = dataAdapter;
+			handOnColumnModel (dataAdapter);
 			render ();
 		}
+
+		/// <summary>An adapter reads the table's own column model.</summary>
+		void handOnColumnModel (object adapter)
+		{
+			if (adapter != null)
+				JavaVm.Call (adapter, "setColumnModel", "(Lde/dranonia/tableview/TableColumnModel;)V", columnModel);
+		}
+
+		public void setHeaderBackgroundColor (int color) => header.SetBackgroundColor (new Color (color));
+
+		public void setHeaderBackground (int resId) => header.SetBackgroundResource (resId);
+
+		public void setHeaderElevation (int elevation) => header.Elevation = elevation;
 
 		public void setDataRowColoriser (object coloriser)
 		{
@@ -140,6 +155,8 @@ namespace de.dranonia.tableview
 		public SortableTableView (Context context, IAttributeSet attributes) : this (context, attributes, 0) { }
 
 		public SortableTableView (Context context, IAttributeSet attributes, int styleAttributes) : base (context, attributes, styleAttributes) { }
+
+		public object getHeaderSortStateViewProvider () => sortStateViewProvider;
 
 		public void setHeaderSortStateViewProvider (object provider)
 		{

@@ -50,6 +50,9 @@ namespace Android.Views
 		public ViewStates Visibility { get; set; } = ViewStates.Visible;
 		public bool Enabled { get; set; } = true;
 		public Android.Graphics.Color? BackgroundColor { get; private set; }
+		/// <summary>The drawable resource of the background, 0 for none; a view has one background, a colour or a resource.</summary>
+		public int BackgroundResource { get; private set; }
+		public float Elevation { get; set; }
 		public ViewGroupLayoutParams LayoutParameters { get; set; }
 		public ViewGroup Parent { get; internal set; }
 		public string ContentDescription { get; set; }
@@ -57,7 +60,17 @@ namespace Android.Views
 		/// <summary>True when a handler listens to taps (the device bubbles a tap up to such a view).</summary>
 		internal bool Clickable => Click != null;
 
-		public virtual void SetBackgroundColor (Android.Graphics.Color color) => BackgroundColor = color;
+		public virtual void SetBackgroundColor (Android.Graphics.Color color)
+		{
+			BackgroundColor = color;
+			BackgroundResource = 0;
+		}
+
+		public void SetBackgroundResource (int resid)
+		{
+			BackgroundResource = resid;
+			BackgroundColor = null;
+		}
 
 		public event EventHandler Click;
 

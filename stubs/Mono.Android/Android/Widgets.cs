@@ -15,15 +15,17 @@ namespace Android.Widget
 	public class ArrayAdapter : Java.Lang.Object
 	{
 		protected readonly List<object> items = new List<object> ();
+		readonly Context context;
 
 		public ArrayAdapter (Context context, int resource)
 		{
-			Context = context;
+			this.context = context;
 		}
 
 		public ArrayAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public Context Context { get; protected set; }
+		/// <summary>Java's getContext: a wrapper reads it from the Java object behind its handle.</summary>
+		public Context Context => JavaVm.Java (Handle) is ArrayAdapter java && java != this ? java.Context : context;
 
 		public virtual int Count => items.Count;
 
