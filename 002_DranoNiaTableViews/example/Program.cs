@@ -1,6 +1,7 @@
 // A sortable table on the stand-in runtime: a header with its background colour and elevation, a
-// comparator per column, alternating row colours and the bright arrows. It taps the score header twice and the first row, and prints the
-// rows, the sort states and the events. Rows come from the arguments ("Name,Score") or are built in.
+// comparator per column, alternating row colours and the bright arrows. It taps the score header
+// twice and the first row, and prints the header, the rows, the sort states and the events. Rows
+// come from the arguments ("Name,Score") or are built in.
 using System;
 using System.Collections;
 using System.Linq;
