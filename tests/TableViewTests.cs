@@ -118,6 +118,8 @@ namespace Tests
 			HeaderCell (view, 1).PerformClick ();
 			Assert.Equal (new [] { "Anna 3", "Clara 2", "Bernd 1" }, Rows (view));
 			Assert.Equal (new [] { "NOT_SORTABLE", "SORTED_DESC" }, SortStates (view));
+			// A sort state seen as a plain Java object is found by its Java class in the registered types.
+			Assert.IsType<SortState> (Java.Lang.Object.GetObject<Java.Lang.Object> (SortState.SortedDesc.Handle, JniHandleOwnership.DoNotTransfer));
 		}
 
 		[Fact]

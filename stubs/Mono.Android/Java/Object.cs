@@ -162,11 +162,14 @@ namespace Java.Interop
 					TypeManager.packages.Add ((packages [i], lookups [i]));
 		}
 
-		/// <summary>Finds "javaType:managedType" in a package's table and returns the managed name.</summary>
+		/// <summary>
+		/// Finds "javaType:managedType" in a package's table and returns the managed name. As on a
+		/// device, the table is searched by halves, so it must be in ordinal order of the Java names.
+		/// </summary>
 		public static string LookupTypeMapping (string [] mappings, string javaType)
 		{
-			var prefix = javaType + ":";
-			return mappings.FirstOrDefault (m => m.StartsWith (prefix, StringComparison.Ordinal))?.Substring (prefix.Length);
+			int i = Array.BinarySearch (mappings, javaType, Comparer<string>.Create ((m, name) => string.CompareOrdinal (m.Substring (0, m.IndexOf (':')), name)));
+			return i < 0 ? null : mappings [i].Substring (javaType.Length + 1);
 		}
 
 		static System.Type Registered (string javaName)

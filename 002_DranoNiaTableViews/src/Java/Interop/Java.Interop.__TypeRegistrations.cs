@@ -53,8 +53,8 @@ namespace Java.Interop {
 			if (package_de_dranonia_tableview_mappings == null) {
 				package_de_dranonia_tableview_mappings = new string[] {
 					"de/dranonia/tableview/BuildConfig:DranoNia.TableViews.BuildConfig",
-					"de/dranonia/tableview/SortableTableView:DranoNia.TableViews.SortableTableView",
 					"de/dranonia/tableview/SortState:DranoNia.TableViews.SortState",
+					"de/dranonia/tableview/SortableTableView:DranoNia.TableViews.SortableTableView",
 					"de/dranonia/tableview/TableColumnModel:DranoNia.TableViews.TableColumnModel",
 					"de/dranonia/tableview/TableDataAdapter:DranoNia.TableViews.TableDataAdapter",
 					"de/dranonia/tableview/TableDataRowLayout:DranoNia.TableViews.TableDataRowLayout",
