@@ -87,6 +87,18 @@ namespace Tests
 			phone.Tap ("mBull2");
 			Assert.Equal ("Gewonnen in Runde 8", phone.Toasts.Single ());
 			Assert.IsType<MainActivity> (phone.Top);
+
+			// The bullseye first, then the bull in the same turn, wins too.
+			phone.Tap ("pbATC");
+			for (int round = 1; round <= 7; round++) {
+				Taps (phone, "mScore", round < 7 ? 3 : 2);
+				Taps (phone, "mNoScore", round < 7 ? 3 : 4);
+			}
+			Assert.Equal ("Bull/Bullseye", Text (phone, "mPoints1"));
+			phone.Tap ("mBull2");
+			phone.Tap ("mBull1");
+			Assert.Equal (new [] { "Gewonnen in Runde 8", "Gewonnen in Runde 8" }, phone.Toasts);
+			Assert.IsType<MainActivity> (phone.Top);
 		}
 	}
 }

@@ -39,7 +39,7 @@ namespace Tests
 		[Fact]
 		public void TabsShowTheStoredGamesOfTheChosenSize ()
 		{
-			var phone = OpenStatistics (("Anna", "Double Out - 501", "12"), ("Bernd", "Double Out - 501", "0"), ("Anna", "Double Out - 301", "9"), ("Bernd", "Single Out - 501", "11"));
+			var phone = OpenStatistics (("Anna", "Double Out - 501", "12"), ("Bernd", "Double Out - 501", "0"), ("Anna", "Double Out - 301", "9"), ("Bernd", "Single Out - 501", "11"), ("Bernd", "Single Out - 501", "0"));
 			var spinner = phone.View<Spinner> ("spinner");
 			Assert.Equal ("501", spinner.GetItemAtPosition (spinner.SelectedItemPosition).ToString ());
 			Assert.Equal (new [] { "Bernd 0", "Anna 12" }, Rows (phone));
@@ -54,9 +54,10 @@ namespace Tests
 			Assert.Equal (new [] { "Bernd 0", "Anna 12" }, Rows (phone));
 			Assert.Equal ("1(0) Ø 0", ((TextView) ((ViewGroup) phone.View<ViewGroup> ("TableView").GetChildAt (1)).GetChildAt (1)).Text);
 			phone.Tab (2);
+			Assert.Equal (new [] { "Bernd 0", "Bernd 11" }, Rows (phone));
+			phone.Tab (3);                                      // an unfinished game counts in the games, not in the averages
 			Assert.Equal (new [] { "Bernd 11" }, Rows (phone));
-			phone.Tab (3);
-			Assert.Equal (new [] { "Bernd 11" }, Rows (phone));
+			Assert.Equal ("2(1) Ø 0.5", ((TextView) ((ViewGroup) phone.View<ViewGroup> ("TableView").GetChildAt (1)).GetChildAt (1)).Text);
 		}
 
 		[Fact]

@@ -500,7 +500,7 @@ namespace DartScore.de.ml.dartscore
             {
                 onVib.Vibrate(35);
             }
-            if (mBull2.Visibility == ViewStates.Invisible)
+            if (!mBull2.Enabled)
             {
                 Toast.MakeText(this, "Gewonnen in Runde " + round, ToastLength.Short).Show();
                 Finish();

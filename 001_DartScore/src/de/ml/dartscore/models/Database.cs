@@ -76,8 +76,8 @@ namespace DartScore.de.ml.dartscore.models
                 }
                 if (statSingle.Count() != 0)
                 {
-                    avgRound = statSingle.Average(x => int.Parse(x.Round));
-                    avgThrows = statSingle.Average(x => x.Throw);
+                    avgRound = statSingle.Where(x => x.Round != "0").Select(x => int.Parse(x.Round)).DefaultIfEmpty().Average();
+                    avgThrows = statSingle.Where(x => x.Round != "0").Select(x => x.Throw).DefaultIfEmpty().Average();
                     var best = statSingle.Max(x => x.Best);
                     var average = statSingle.Average(x => x.Average);
                     double countOut = statSingle.Count(x => x.Round != "0");
