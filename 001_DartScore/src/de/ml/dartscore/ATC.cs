@@ -72,16 +72,16 @@ namespace DartScore.de.ml.dartscore
         protected override void OnCreate(Bundle savedInstanceState)
         {
             realm = Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
-            var x = realm.All<models.Settings>().FirstOrDefault();
-            if (x.Theme.Contains("Dunkel"))
+            var setting = realm.All<models.Settings>().FirstOrDefault();
+            if (setting.Theme.Contains("Dunkel"))
             {
                 SetTheme(Resource.Style.AppTheme_Gray);
             }
-            else if (x.Theme.Contains("Hell"))
+            else if (setting.Theme.Contains("Hell"))
             {
                 SetTheme(Resource.Style.AppTheme_Light);
             }
-            else if (x.Theme.Contains("Classic"))
+            else if (setting.Theme.Contains("Classic"))
             {
                 SetTheme(Resource.Style.AppTheme);
             }

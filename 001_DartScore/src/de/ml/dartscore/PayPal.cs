@@ -28,7 +28,7 @@ namespace DartScore.de.ml.dartscore
                 .Environment("live")
                 .ClientId("YOUR_PAYPAL_CLIENT_ID");
 
-        private EditText edtAmound;
+        private EditText edtAmount;
         private Button btnPayNow;
         string amount = "";
 
@@ -36,17 +36,16 @@ namespace DartScore.de.ml.dartscore
         {
 
             realm = Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
-            var settings = realm.All<models.Settings>();
-            var darsetting = settings.FirstOrDefault();
-            if (darsetting.Theme.Contains("Dunkel"))
+            var setting = realm.All<models.Settings>().FirstOrDefault();
+            if (setting.Theme.Contains("Dunkel"))
             {
                 SetTheme(Resource.Style.CustomStyle);
             }
-            else if (darsetting.Theme.Contains("Hell"))
+            else if (setting.Theme.Contains("Hell"))
             {
                 SetTheme(Resource.Style.CustomStyleLight);
             }
-            else if (darsetting.Theme.Contains("Classic"))
+            else if (setting.Theme.Contains("Classic"))
             {
                 SetTheme(Resource.Style.CustomStyleClassic);
             }
@@ -59,7 +58,7 @@ namespace DartScore.de.ml.dartscore
             StartService(intent);
 
             //init view
-            edtAmound = (EditText)FindViewById(Resource.Id.edtAmount);
+            edtAmount = (EditText)FindViewById(Resource.Id.edtAmount);
             btnPayNow = (Button)FindViewById(Resource.Id.btnPayNow);
 
             btnPayNow.Click += BtnPayNowOnClick;
@@ -67,9 +66,9 @@ namespace DartScore.de.ml.dartscore
 
         private void BtnPayNowOnClick(object sender, System.EventArgs eventArgs)
         {
-            if (edtAmound.Text != "")
+            if (edtAmount.Text != "")
             {
-                amount = edtAmound.Text;
+                amount = edtAmount.Text;
                 PayPalPayment payment = new PayPalPayment(new BigDecimal(amount), "EUR", "Spenden für DartScore", PayPalPayment.PaymentIntentSale);
                 Intent intent = new Intent(this, typeof(PaymentActivity));
                 intent.PutExtra(PayPalService.ExtraPaypalConfiguration, config);

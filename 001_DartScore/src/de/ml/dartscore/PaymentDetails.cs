@@ -19,17 +19,16 @@ namespace DartScore.de.ml.dartscore
         protected override void OnCreate(Bundle savedInstanceState)
         {
             realm = Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
-            var settings = realm.All<models.Settings>();
-            var darsetting = settings.FirstOrDefault();
-            if (darsetting.Theme.Contains("Dunkel"))
+            var setting = realm.All<models.Settings>().FirstOrDefault();
+            if (setting.Theme.Contains("Dunkel"))
             {
                 SetTheme(Resource.Style.CustomStyle);
             }
-            else if (darsetting.Theme.Contains("Hell"))
+            else if (setting.Theme.Contains("Hell"))
             {
                 SetTheme(Resource.Style.CustomStyleLight);
             }
-            else if (darsetting.Theme.Contains("Classic"))
+            else if (setting.Theme.Contains("Classic"))
             {
                 SetTheme(Resource.Style.CustomStyleClassic);
             }

@@ -30,8 +30,7 @@ namespace DartScore.de.ml.dartscore
         {
             realm = Realms.Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
 
-            var themes = realm.All<models.Settings>();
-            var setting = themes.FirstOrDefault();
+            var setting = realm.All<models.Settings>().FirstOrDefault();
 
             if (setting.Theme.Contains("Dunkel"))
             {
@@ -65,13 +64,13 @@ namespace DartScore.de.ml.dartscore
             mDeleteStats = FindViewById<Button>(Resource.Id.deleteMatchsStats);
 
             mBack.Click += mBackOnClick;
-            mLight.CheckedChange += mLightOnCheckedChange;
-            mDark.CheckedChange += mLightOnCheckedChange;
-            mClassic.CheckedChange += mLightOnCheckedChange;
+            mLight.CheckedChange += mThemeOnCheckedChange;
+            mDark.CheckedChange += mThemeOnCheckedChange;
+            mClassic.CheckedChange += mThemeOnCheckedChange;
 
-            mLight.Click += mClassicOnClick;
-            mDark.Click += mClassicOnClick;
-            mClassic.Click += mClassicOnClick;
+            mLight.Click += mThemeOnClick;
+            mDark.Click += mThemeOnClick;
+            mClassic.Click += mThemeOnClick;
 
             mDeleteStats.Click += mDeleteStatsOnClick;
 
@@ -82,8 +81,7 @@ namespace DartScore.de.ml.dartscore
         {
             using (var trans = realm.BeginWrite())
             {
-                var themes = realm.All<models.Settings>();
-                settings = themes.FirstOrDefault();
+                settings = realm.All<models.Settings>().FirstOrDefault();
 
                 if (settings == null)
                 {
@@ -116,8 +114,7 @@ namespace DartScore.de.ml.dartscore
 
         private void ReadSettings()
         {
-            var getSettings = realm.All<models.Settings>();
-            settings = getSettings.FirstOrDefault();
+            settings = realm.All<models.Settings>().FirstOrDefault();
 
             mVibration.Checked = settings.Vibration;
 
@@ -164,16 +161,16 @@ namespace DartScore.de.ml.dartscore
 
         #region Themes
 
-        private void mLightOnCheckedChange(object sender, CheckedChangeEventArgs checkedChangeEventArgs)
+        private void mThemeOnCheckedChange(object sender, CheckedChangeEventArgs checkedChangeEventArgs)
         {
-            RadioButton tmp = sender as RadioButton;
-            if (tmp.Checked)
+            RadioButton radioButton = sender as RadioButton;
+            if (radioButton.Checked)
             {
-                if (tmp.Text == "DarkTheme")
+                if (radioButton.Text == "DarkTheme")
                 {
                     SetTheme(Resource.Style.DarkTheme);
                 }
-                else if (tmp.Text == "LightTheme")
+                else if (radioButton.Text == "LightTheme")
                 {
                     SetTheme(Resource.Style.LightTheme);
                 }
@@ -184,7 +181,7 @@ namespace DartScore.de.ml.dartscore
             }
         }
 
-        private void mClassicOnClick(object sender, EventArgs eventArgs)
+        private void mThemeOnClick(object sender, EventArgs eventArgs)
         {
             WriteSettingsInDb();
 

@@ -25,8 +25,7 @@ namespace DartScore.de.ml.dartscore
         {
             realm = Realms.Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
 
-            var themes = realm.All<models.Settings>();
-            var setting = themes.FirstOrDefault();
+            var setting = realm.All<models.Settings>().FirstOrDefault();
 
             if (setting.Theme.Contains("Dunkel"))
             {
@@ -249,7 +248,7 @@ namespace DartScore.de.ml.dartscore
             mTable.SetColumnComparator(4, database.GetAvgBestComparator());
             mTable.SetColumnComparator(5, database.GetAvgAverageComparator());
 
-            mTable.DataAdapter = new TableDataAdapter2(this, database.PlayerStatisticsDoubleOut);
+            mTable.DataAdapter = new PlayerStatTableDataAdapter(this, database.PlayerStatisticsDoubleOut);
         }
 
         private void spinner_ItemSelected(object sender, ItemSelectedEventArgs e)
@@ -257,7 +256,7 @@ namespace DartScore.de.ml.dartscore
             Spinner spinner = (Spinner)sender;
             database = new Database(spinner.GetItemAtPosition(e.Position).ToString());
 
-            mTable.DataAdapter = new TableDataAdapter2(this, database.PlayerStatisticsDoubleOut);    // spinner ändern
+            mTable.DataAdapter = new PlayerStatTableDataAdapter(this, database.PlayerStatisticsDoubleOut);    // spinner ändern
         }
     }
 
@@ -313,7 +312,7 @@ namespace DartScore.de.ml.dartscore
             mTable.SetColumnComparator(4, database.GetAvgBestComparator());
             mTable.SetColumnComparator(5, database.GetAvgAverageComparator());
 
-            mTable.DataAdapter = new TableDataAdapter2(this, database.PlayerStatisticsSingleOut);
+            mTable.DataAdapter = new PlayerStatTableDataAdapter(this, database.PlayerStatisticsSingleOut);
         }
 
         private void spinner_ItemSelected(object sender, ItemSelectedEventArgs e)
@@ -321,7 +320,7 @@ namespace DartScore.de.ml.dartscore
             Spinner spinner = (Spinner)sender;
             database = new Database(spinner.GetItemAtPosition(e.Position).ToString());
 
-            mTable.DataAdapter = new TableDataAdapter2(this, database.PlayerStatisticsSingleOut);    // spinner ändern
+            mTable.DataAdapter = new PlayerStatTableDataAdapter(this, database.PlayerStatisticsSingleOut);    // spinner ändern
         }
     }
 
@@ -397,9 +396,9 @@ namespace DartScore.de.ml.dartscore
 
     #region PlayerStatistics
 
-    public class TableDataAdapter2 : DranoNia.TableViews.TableDataAdapter
+    public class PlayerStatTableDataAdapter : DranoNia.TableViews.TableDataAdapter
     {
-        public TableDataAdapter2(Android.Content.Context context, IList<PlayerStat> dataSet) : base(context, (System.Collections.IList)dataSet)
+        public PlayerStatTableDataAdapter(Android.Content.Context context, IList<PlayerStat> dataSet) : base(context, (System.Collections.IList)dataSet)
         {
             Context = context;
             DataSet = dataSet;
