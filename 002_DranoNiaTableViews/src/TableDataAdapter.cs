@@ -386,8 +386,7 @@ namespace DranoNia.TableViews
             ViewGroup parentView = Object.GetObject<ViewGroup>(native_parentView, JniHandleOwnership.DoNotTransfer);
             // rowIndex and columnIndex are passed to the abstract override unchanged. Which view
             // is produced for a given pair is decided only by the subclass.
-            IntPtr cellViewHandle = JNIEnv.ToLocalJniHandle(adapter.GetCellView(rowIndex, columnIndex, parentView));
-            return cellViewHandle;
+            return JNIEnv.ToLocalJniHandle(adapter.GetCellView(rowIndex, columnIndex, parentView));
         }
 
         static Delegate GetGetColumnWeight_IHandler()

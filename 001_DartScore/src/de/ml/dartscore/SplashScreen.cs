@@ -23,8 +23,7 @@ namespace DartScore.de.ml.dartscore
 
             try
             {
-                var themes = realm.All<models.Settings>();
-                var setting = themes.FirstOrDefault();
+                var setting = realm.All<models.Settings>().FirstOrDefault();
 
                 if (setting == null)
                 {

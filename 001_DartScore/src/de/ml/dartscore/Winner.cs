@@ -89,8 +89,7 @@ namespace DartScore.de.ml.dartscore
         {
             realm = Realm.GetInstance("/data/data/de.ml.dartscore/files/default.realm");
 
-            IEnumerable<models.Settings> settings = realm.All<models.Settings>();
-            models.Settings settingsRealm = settings.FirstOrDefault();
+            models.Settings settingsRealm = realm.All<models.Settings>().FirstOrDefault();
             if (settingsRealm.Theme.Contains("Dunkel"))
                 SetTheme(Resource.Style.AppTheme_Dark);
             else if (settingsRealm.Theme.Contains("Hell"))
@@ -177,10 +176,8 @@ namespace DartScore.de.ml.dartscore
 
         private void DeleteGameSettings()
         {
-            IEnumerable<models.Settings> settings = realm.All<models.Settings>();
-            models.Settings settingsRealm = settings.FirstOrDefault();
-            IEnumerable<GameSettings> allGameSettings = realm.All<GameSettings>();
-            GameSettings gameSettingsRealm = allGameSettings.FirstOrDefault(x => x.Id == 0);
+            models.Settings settingsRealm = realm.All<models.Settings>().FirstOrDefault();
+            GameSettings gameSettingsRealm = realm.All<GameSettings>().FirstOrDefault(x => x.Id == 0);
 
             if (!settingsRealm.SaveSettings)
             {
@@ -194,8 +191,7 @@ namespace DartScore.de.ml.dartscore
 
         private void ShowPlayers()
         {
-            IEnumerable<GameSettings> gameSettings = realm.All<GameSettings>();
-            GameSettings gameSettingsRealm = gameSettings.FirstOrDefault(x => x.Id == 0);
+            GameSettings gameSettingsRealm = realm.All<GameSettings>().FirstOrDefault(x => x.Id == 0);
 
             mGame.Text = gameSettingsRealm.Game;
             mGameMode.Text = gameSettingsRealm.GameMode + " - " + gameSettingsRealm.Points;
@@ -251,8 +247,7 @@ namespace DartScore.de.ml.dartscore
 
         private void LoadData()
         {
-            IEnumerable<GameOver> gameOve = realm.All<GameOver>();
-            List<GameOver> gameOver = gameOve.ToList();
+            List<GameOver> gameOver = realm.All<GameOver>().ToList();
 
             foreach (GameOver item in gameOver)
             {
@@ -326,20 +321,15 @@ namespace DartScore.de.ml.dartscore
         }
         private void SaveWinner()
         {
-            IEnumerable<GameOver> gameOve = realm.All<GameOver>();
-            List<GameOver> gameOver = gameOve.ToList();
+            List<GameOver> gameOver = realm.All<GameOver>().ToList();
 
-            IEnumerable<Statistics> statisticges = realm.All<Statistics>();
-            List<Statistics> statistics = statisticges.ToList();
-            int count = statistics.Count;
+            int count = realm.All<Statistics>().Count();
 
             foreach (GameOver item in gameOver)
             {
-                string str = item.Out;
-
                 using (Transaction transactionList = realm.BeginWrite())
                 {
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(item.Out))
                     {
                         Statistics obj = new Statistics
                         {

@@ -71,7 +71,7 @@ namespace DartScore.de.ml.dartscore.models
                     double countGames = statDouble.Count();
                     double games = Math.Round(countOut / countGames, 2);
                     PlayerStat playerStat = new PlayerStat(name, statDouble.Count() + "(" +
-                        statDouble.Count(x => x.Out != "") + ") Ø " + games, Math.Round(avgRound, 2), Math.Round(avgThrows, 2), (int)best, Math.Round(average, 2));
+                        statDouble.Count(x => x.Out != "") + ") Ø " + games, Math.Round(avgRound, 2), Math.Round(avgThrows, 2), best, Math.Round(average, 2));
                     this.PlayerStatisticsDoubleOut.Add(playerStat);
                 }
                 if (statSingle.Count() != 0)
@@ -85,7 +85,7 @@ namespace DartScore.de.ml.dartscore.models
                     double games = Math.Round(countOut / countGames, 2);
 
                     PlayerStat playerStat = new PlayerStat(name, statSingle.Count() + "(" +
-                        statSingle.Count(x => x.Out != "") + ") Ø " + games, Math.Round(avgRound, 2), Math.Round(avgThrows, 2), (int)best, Math.Round(average, 2));
+                        statSingle.Count(x => x.Out != "") + ") Ø " + games, Math.Round(avgRound, 2), Math.Round(avgThrows, 2), best, Math.Round(average, 2));
                     this.PlayerStatisticsSingleOut.Add(playerStat);
                 }
             }
