@@ -20,8 +20,8 @@ namespace DartScore.de.ml.dartscore
     {
 
         private Realm realm;
-        private GameSettings settings;
-        private models.Settings set;
+        private GameSettings gameSettings;
+        private models.Settings settings;
 
         private int round = 1;
         private int player = 1;
@@ -199,7 +199,7 @@ namespace DartScore.de.ml.dartscore
                     mThrow2.Text = "";
                     mThrow3.Text = "";
 
-                    if (player < settings.Players)
+                    if (player < gameSettings.Players)
                     {
                         player++;
                     }
@@ -355,10 +355,10 @@ namespace DartScore.de.ml.dartscore
 
         private void ReadSettings()
         {
-            set = realm.All<models.Settings>().FirstOrDefault();
-            settings = realm.All<GameSettings>().FirstOrDefault(x => x.Id == 0);
+            settings = realm.All<models.Settings>().FirstOrDefault();
+            gameSettings = realm.All<GameSettings>().FirstOrDefault(x => x.Id == 0);
 
-            mGameMode.Text = settings.GameMode;
+            mGameMode.Text = gameSettings.GameMode;
 
             SetPlayerVisibility();
             SetPlayerNames();
@@ -366,42 +366,42 @@ namespace DartScore.de.ml.dartscore
 
         private void SetPlayerVisibility()
         {
-            if (settings.Players >= 2)
+            if (gameSettings.Players >= 2)
             {
                 mPlayer2.Visibility = ViewStates.Visible;
                 mPoints2.Visibility = ViewStates.Visible;
             }
-            if (settings.Players >= 3)
+            if (gameSettings.Players >= 3)
             {
                 mPlayer3.Visibility = ViewStates.Visible;
                 mPoints3.Visibility = ViewStates.Visible;
             }
-            if (settings.Players >= 4)
+            if (gameSettings.Players >= 4)
             {
                 mPlayer4.Visibility = ViewStates.Visible;
                 mPoints4.Visibility = ViewStates.Visible;
             }
-            if (settings.Players >= 5)
+            if (gameSettings.Players >= 5)
             {
                 mPlayer5.Visibility = ViewStates.Visible;
                 mPoints5.Visibility = ViewStates.Visible;
             }
-            if (settings.Players >= 6)
+            if (gameSettings.Players >= 6)
             {
                 mPlayer6.Visibility = ViewStates.Visible;
                 mPoints6.Visibility = ViewStates.Visible;
             }
-            if (settings.Players >= 7)
+            if (gameSettings.Players >= 7)
             {
                 mPlayer7.Visibility = ViewStates.Visible;
                 mPoints7.Visibility = ViewStates.Visible;
             }
-            if (settings.Players >= 8)
+            if (gameSettings.Players >= 8)
             {
                 mPlayer8.Visibility = ViewStates.Visible;
                 mPoints8.Visibility = ViewStates.Visible;
             }
-            if (settings.Players >= 9)
+            if (gameSettings.Players >= 9)
             {
                 mPlayer9.Visibility = ViewStates.Visible;
                 mPoints9.Visibility = ViewStates.Visible;
@@ -410,15 +410,15 @@ namespace DartScore.de.ml.dartscore
 
         private void SetPlayerNames()
         {
-            mPlayer1.Text = settings.Player1;
-            mPlayer2.Text = settings.Player2;
-            mPlayer3.Text = settings.Player3;
-            mPlayer4.Text = settings.Player4;
-            mPlayer5.Text = settings.Player5;
-            mPlayer6.Text = settings.Player6;
-            mPlayer7.Text = settings.Player7;
-            mPlayer8.Text = settings.Player8;
-            mPlayer9.Text = settings.Player9;
+            mPlayer1.Text = gameSettings.Player1;
+            mPlayer2.Text = gameSettings.Player2;
+            mPlayer3.Text = gameSettings.Player3;
+            mPlayer4.Text = gameSettings.Player4;
+            mPlayer5.Text = gameSettings.Player5;
+            mPlayer6.Text = gameSettings.Player6;
+            mPlayer7.Text = gameSettings.Player7;
+            mPlayer8.Text = gameSettings.Player8;
+            mPlayer9.Text = gameSettings.Player9;
         }
 
         private string CalculatePoints(string points, string name)
@@ -470,7 +470,7 @@ namespace DartScore.de.ml.dartscore
         {
             string score = mScore.Text;
             Vibrator onVib = (Vibrator)GetSystemService(Context.VibratorService);
-            if (set != null && onVib.HasVibrator && set.Vibration)
+            if (settings != null && onVib.HasVibrator && settings.Vibration)
             {
                 onVib.Vibrate(35);
             }
@@ -486,7 +486,7 @@ namespace DartScore.de.ml.dartscore
         private void mNoScoreOnClick(object sender, EventArgs eventArgs)
         {
             Vibrator onVib = (Vibrator)GetSystemService(Context.VibratorService);
-            if (set != null && onVib.HasVibrator && set.Vibration)
+            if (settings != null && onVib.HasVibrator && settings.Vibration)
             {
                 onVib.Vibrate(35);
             }
@@ -496,7 +496,7 @@ namespace DartScore.de.ml.dartscore
         private void mBull1OnClick(object sender, EventArgs eventArgs)
         {
             Vibrator onVib = (Vibrator)GetSystemService(Context.VibratorService);
-            if (set != null && onVib.HasVibrator && set.Vibration)
+            if (settings != null && onVib.HasVibrator && settings.Vibration)
             {
                 onVib.Vibrate(35);
             }
@@ -547,7 +547,7 @@ namespace DartScore.de.ml.dartscore
         private void mBull2OnClick(object sender, EventArgs eventArgs)
         {
             Vibrator onVib = (Vibrator)GetSystemService(Context.VibratorService);
-            if (set != null && onVib.HasVibrator && set.Vibration)
+            if (settings != null && onVib.HasVibrator && settings.Vibration)
             {
                 onVib.Vibrate(35);
             }
